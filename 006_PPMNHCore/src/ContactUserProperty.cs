@@ -1,0 +1,10 @@
+namespace PPM.NH.Core
+{
+	/// <summary>
+	/// Пользовательское свойство контакта
+	/// </summary>
+	public class ContactUserProperty : UserProperty<Contact>
+	{
+
+	}
+}

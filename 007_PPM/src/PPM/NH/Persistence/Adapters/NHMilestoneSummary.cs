@@ -1,0 +1,81 @@
+using PPM.NH.Core;
+
+namespace PPM.NH.Persistence.Adapters
+{
+    /// <summary>
+    /// Base adapter that exposes a core summary object through the works summary interface.
+    /// </summary>
+    public abstract class NHWorksSummary<T> : PPMObjects.IWorksSummary where T : WorksSummary
+    {
+        public T CoreObject { get; protected set; }
+
+        protected NHWorksSummary(T worksSummary)
+        {
+            CoreObject = worksSummary;
+        }
+
+        public double Cost
+        {
+            get
+            {
+                return CoreObject.Cost;
+            }
+            set
+            {
+                CoreObject.Cost = value;
+            }
+        }
+
+        public System.DateTime Finish
+        {
+            get
+            {
+                return CoreObject.Finish;
+            }
+            set
+            {
+                // Finish is trimmed by SqlCompactDateTime.Tranc before storing so it fits what SQL
+                // Server Compact holds, and a read may differ from the value set.
+                CoreObject.Finish = SqlCompactDateTime.Tranc(value);
+            }
+        }
+
+        public double WorkAmount
+        {
+            get
+            {
+                return CoreObject.WorkAmount;
+            }
+            set
+            {
+                CoreObject.WorkAmount = value;
+            }
+        }
+    }
+
+    public class NHMilestoneSummary : NHWorksSummary<MilestoneSummary>
+    {
+        public NHMilestoneSummary(MilestoneSummary milestoneSummary) : base(milestoneSummary) { }
+    }
+
+    public class NHProjectSummary : NHWorksSummary<ProjectSummary>, PPMObjects.IProjectSummary
+    {
+        public NHProjectSummary(ProjectSummary projectSummary) : base(projectSummary) { }
+
+        public System.DateTime? Start
+        {
+            get
+            {                
+                return CoreObject.Start;
+            }
+            set
+            {                
+                // Null clears the start; other values get the same trimming as Finish.
+                if(value != null)
+                    CoreObject.Start = new System.DateTime?(SqlCompactDateTime.Tranc((System.DateTime)value));
+                else
+                    CoreObject.Start = null;
+            }
+        }
+    }
+}

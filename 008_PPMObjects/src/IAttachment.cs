@@ -1,0 +1,8 @@
+namespace PPMObjects
+{
+    public interface IAttachment
+    {
+        string Name { get; set; }
+        string Path { get; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PPMObjects
+{
+    public interface IStoredObject
+    {
+        /// <summary>
+        /// Storage holding this object.
+        /// </summary>
+        IPProfilerStorage Storage { get; }
+        string ID { get; }
+    }
+}

@@ -1,0 +1,20 @@
+using ZentaNia.Core.SS;
+using ZentaNia.Core.SS.Streams;
+using ZentaNia.Core.MC;
+using ZentaNia.Bridge;
+using ZentaNia.Core;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ZentaNia.Elements
+{
+	/// <summary>
+	/// For elements that carry their own confirm and cancel actions, called by a host dialog.
+	/// </summary>
+	public interface IElementWithOKCancel
+	{
+		void OnOK();
+		
+		void OnCancel();
+	}
+}

@@ -1,0 +1,22 @@
+using ZentaNia.Core;
+using Microsoft.Win32;
+using ZentaNia.Elements;
+using ZentaNia.Controls;
+using ZentaNia.Resources;
+using System.Runtime.Serialization.Json;
+using ZentaNia.Storage;
+using ZentaNia.Core.MC;
+using System.Xml.Serialization;
+using System.Windows;
+
+namespace ZentaNia.Storage
+{
+	#region StorageOperationType
+
+	/// <summary>
+	/// How a storage location is obtained: opened in place, created new, copied or moved.
+	/// </summary>
+	public enum StorageOperationType { Open, Create, Copy, Move }
+
+	#endregion
+}

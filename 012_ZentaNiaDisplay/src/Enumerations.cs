@@ -1,0 +1,43 @@
+using PPM.TextPresentation;
+
+namespace ZentaNia.Display
+{
+	/// <summary>
+	/// Перечисление типов диаграмм
+	/// </summary>
+	public enum DiagramTypes
+	{
+		/// <summary>
+		/// Стоимость
+		/// </summary>
+		[AddString("Стоимость", true)]
+		Cost,
+
+		/// <summary>
+		/// Прогресс
+		/// </summary>
+		[AddString("Прогресс", true)]
+		Progress,
+
+		/// <summary>
+		/// Трудоёмкость
+		/// </summary>
+		[AddString("Трудоёмкость", true)]
+		Workload
+	}
+
+	/// <summary>
+	/// Тип назначения
+	/// </summary>
+	public enum AssignmentTypes
+	{
+		/// <summary>
+		/// Необходимая работа - назначено людям 
+		/// </summary>
+		WorkToEmployee,
+		/// <summary>
+		/// Для человека назначены работы
+		/// </summary>
+		EmployeeToWork
+	}
+}

@@ -1,0 +1,7 @@
+namespace ZentaNia.Calculation
+{
+  /// <summary>
+  /// Counts the workdays inside a day range.
+  /// </summary>
+  public delegate int GetWorkdaysCount(DaysRange range);
+}

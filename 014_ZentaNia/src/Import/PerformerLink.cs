@@ -1,0 +1,65 @@
+using System.Linq;
+using System;
+using ExternalProjectImporter;
+using ModelWorker = ZentaNia.Model.Worker;
+
+namespace ZentaNia.Import
+{
+	internal class PerformerLink : ObjectLink<performerType, ModelWorker>
+	{
+		public PerformerLink(performerType x, ModelWorker y) : base(x, y)
+		{ }
+
+		//Создать работника по данным из файла
+		public PerformerLink(performerType performer) : base(performer) { }
+
+		protected override ModelWorker createInstance(performerType _imported, ImportContext ctx)
+		{
+			var WorkItemType = ctx.Model.NewWorker(); 
+			WorkItemType.Name = _imported.DisplayName;
+
+			//Автозаполнение полей производителя работ
+			var contactTags = from ContactTags x in System.Enum.GetValues(typeof(ContactTags))
+							  select x;
+			// Only attributes named after a ContactTags member become contacts; two attributes
+			// with the same name make Contacts.Add throw.
+			var attribs = from x in _imported.attribute join y in contactTags on x.name equals y.ToString() select x;
+			foreach (performerTypeAttribute x in attribs)
+				WorkItemType.Contacts.Add(x.name, x.value);
+
+			if (_imported.skill != null)
+			{
+				// Skills unknown to the classifier list are added to it as well, so the new worker
+				// never holds a skill missing from the list.
+				foreach (string skill in _imported.skill.Except(WorkItemType.Skills))
+				{
+					WorkItemType.Skills.Add(skill);
+					if (!WorkItemType.Model.Classifiers.Skills.Contains(skill))
+						WorkItemType.Model.Classifiers.Skills.Add(skill);
+				}
+				WorkItemType.Model.Classifiers.Skills.Save();
+			}
+				
+			return WorkItemType;
+		}
+
+		protected override void UpdateInstance(performerType _imported, ModelWorker _created)
+		{
+			if (_imported == null)
+				return;
+			
+			var contactTags = from ContactTags x in System.Enum.GetValues(typeof(ContactTags))
+							  select x;
+
+			var attribs = from x in _imported.attribute join y in contactTags on x.name equals y.ToString() select x;
+			
+			foreach (performerTypeAttribute x in attribs)
+			{
+			    // Contacts already set on an existing worker are kept; imported values only fill
+			    // in the missing ones.
+			    if (_created.Contacts.ContainsKey(x.name)) continue;
+			    _created.Contacts.Add(x.name, x.value);
+			}
+		}
+	}
+}
