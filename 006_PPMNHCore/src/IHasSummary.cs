@@ -16,6 +16,13 @@ namespace PPM.NH.Core
 	/// <summary>
 	/// Объект имеет пользовательские свойства
 	/// </summary>
+	public interface IHasUserProperties
+	{
+	}
+
+	/// <summary>
+	/// Объект имеет пользовательские свойства
+	/// </summary>
 	/// <typeparam name="T">Тип пользоватлеьского свойства</typeparam>
 	public interface IHasUserProperties<T>: IHasUserProperties where T:UserProperty
 	{
