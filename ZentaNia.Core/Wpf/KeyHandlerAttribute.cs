@@ -10,7 +10,7 @@ namespace ZentaNia.Core
     /// Marks a public parameterless method as the handler of a hot key. Two attributes with the
     /// same key and modifiers are equal, so a fresh one finds its handler in a dictionary.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
+    [AttributeUsage(AttributeTargets.Method)]
     public class KeyHandlerAttribute : Attribute
     {
         public KeyHandlerAttribute(Key key)
