@@ -77,7 +77,7 @@ namespace ZentaNia.Core
             foreach (var element in xml.Elements())
             {
                 var property = o.GetType().GetProperty(element.Name.LocalName);
-                if (property == null || !property.CanWrite || element.HasElements)
+                if (property == null || !property.CanWrite)
                     continue;
                 var value = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(element.Value);
                 property.SetValue(o, value, null);
