@@ -1,7 +1,7 @@
 using System;
 using FluentNHibernate.Cfg.Db;
 
-namespace EVVOZO.NH.Persistence
+namespace PPM.NH.Persistence
 {
     public abstract class DbConfiguration
     {

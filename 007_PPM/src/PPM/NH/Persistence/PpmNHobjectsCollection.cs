@@ -79,6 +79,11 @@ namespace PPM.NH.Persistence
 				.ToList();
 		}
 
+		public PpmNHobjectsCollection(IPpmSession session, IList<TS> existingCollection)
+			: this(session, existingCollection, null)
+		{
+		}
+
 		public PpmNHobjectsCollection(IPpmSession session, Func<TS> coreObjectCreator)
 		{
 			_session = session;

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
-using EVVOZO.NH.Core;
-using EVVOZO.NH.Persistence.Adapters.ObjectSet.Dictionary;
-using EVVOZO.NH.Persistence.NHEngine;
-using EVVOZOObjects;
+using PPM.NH.Core;
+using PPM.NH.Persistence.Adapters.ObjectSet.Dictionary;
+using PPM.NH.Persistence.NHEngine;
+using PPMObjects;
 
-namespace EVVOZO.NH.Persistence.Adapters
+namespace PPM.NH.Persistence.Adapters
 {
-    public abstract class NHContact : NHSystemObject, IEvvozoNhObject<Contact>, IContactInformation, IHasProperties
+    public abstract class NHContact : NHSystemObject, IPpmNhObject<Contact>, IContactInformation, IHasProperties
     {
         private UserPropertiesRepository<ContactUserProperty> _userPropertiesRepository;
 
@@ -15,7 +15,7 @@ namespace EVVOZO.NH.Persistence.Adapters
             get { return (Contact)base.CoreObject; }
         }
 
-        public void Create(IEvvozoSession session, Contact coreObject)
+        public void Create(IPpmSession session, Contact coreObject)
         {
             base.Create(session, coreObject);
             // Properties returns null until Create has run.

@@ -1,7 +1,7 @@
 using FluentNHibernate.Mapping;
-using Attribute = EVVOZO.NH.Core.Attribute;
+using Attribute = PPM.NH.Core.Attribute;
 
-namespace EVVOZO.NH.Persistence.Mappings
+namespace PPM.NH.Persistence.Mappings
 {
     public class AttributeMap : ClassMap<Attribute>
     {

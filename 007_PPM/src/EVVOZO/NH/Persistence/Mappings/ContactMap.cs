@@ -1,7 +1,7 @@
 using FluentNHibernate.Mapping;
-using EVVOZO.NH.Core;
+using PPM.NH.Core;
 
-namespace EVVOZO.NH.Persistence.Mappings
+namespace PPM.NH.Persistence.Mappings
 {
     public class ContactMap: SubclassMap<Contact>
     {

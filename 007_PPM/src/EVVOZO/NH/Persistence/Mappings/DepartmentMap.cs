@@ -1,8 +1,8 @@
 using FluentNHibernate.Mapping;
-using EVVOZO.NH.Core;
-using Attribute = EVVOZO.NH.Core.Attribute;
+using PPM.NH.Core;
+using Attribute = PPM.NH.Core.Attribute;
 
-namespace EVVOZO.NH.Persistence.Mappings
+namespace PPM.NH.Persistence.Mappings
 {
     public class DepartmentMap : SubclassMap<Department>
     {

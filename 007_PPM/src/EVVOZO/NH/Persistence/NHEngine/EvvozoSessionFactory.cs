@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Reflection;
-using EVVOZO.NH.Persistence.Mappings;
-using EVVOZO.NH.Core;
+using PPM.NH.Persistence.Mappings;
+using PPM.NH.Core;
 
-namespace EVVOZO.NH.Persistence.NHEngine
+namespace PPM.NH.Persistence.NHEngine
 {
-    public class EvvozoSessionFactory : IEvvozoSessionFactory
+    public class PpmSessionFactory : IPpmSessionFactory
     {
         private NHibernateSessionFactory _hnibernateFactory;
         /// <summary>
@@ -36,19 +36,19 @@ namespace EVVOZO.NH.Persistence.NHEngine
             _hnibernateFactory = new NHibernateSessionFactory(dbConfiguration, assemblies, additionalActions, _showSql);
         }
 
-        public EvvozoSessionFactory(DbConfiguration dbConfiguration, AdditionalActions additionalActions)
+        public PpmSessionFactory(DbConfiguration dbConfiguration, AdditionalActions additionalActions)
         {
             InitializeNHibernate(dbConfiguration, additionalActions);
         }
 
-        public EvvozoSessionFactory(DbConfiguration dbConfiguration)
+        public PpmSessionFactory(DbConfiguration dbConfiguration)
         {
             InitializeNHibernate(dbConfiguration, AdditionalActions.None);
         }
 
-        public IEvvozoSession GetSession()
+        public IPpmSession GetSession()
         {
-            return new EvvozoSession(_hnibernateFactory.GetSession());
+            return new PpmSession(_hnibernateFactory.GetSession());
         }
 
 
@@ -76,25 +76,25 @@ namespace EVVOZO.NH.Persistence.NHEngine
         {
             CreateEmptyDb(dbConfiguration);
             // CreateSchema bypasses the cached configuration and rebuilds it.
-            var sessionFactory = new EvvozoSessionFactory(dbConfiguration, AdditionalActions.CreateSchema);
-            IEvvozoSession session = sessionFactory.GetSession();
+            var sessionFactory = new PpmSessionFactory(dbConfiguration, AdditionalActions.CreateSchema);
+            IPpmSession session = sessionFactory.GetSession();
 
             CreateInitializedObjects(session);
             session.Flush();
         }
 
-        private static void CreateInitializedObjects(IEvvozoSession session)
+        private static void CreateInitializedObjects(IPpmSession session)
         {
             CreateCommonCalendar(session);
             CreateEmptyCurrentModel(session);
         }
 
-        private static void CreateCommonCalendar(IEvvozoSession session)
+        private static void CreateCommonCalendar(IPpmSession session)
         {
             session.Save(DefaultCalendarFactory.CommonCalendar());
         }
 
-        private static void CreateEmptyCurrentModel(IEvvozoSession session)
+        private static void CreateEmptyCurrentModel(IPpmSession session)
         {
             // This is the only model created, and it is marked both current and main stream.
             session.Save(new Model

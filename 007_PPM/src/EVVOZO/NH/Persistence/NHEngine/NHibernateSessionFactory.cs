@@ -16,7 +16,7 @@ using NHibernate.Cfg;
 using NHibernate.Event;
 using NHibernate.Tool.hbm2ddl;
 
-namespace EVVOZO.NH.Persistence.NHEngine
+namespace PPM.NH.Persistence.NHEngine
 {
     internal class NHibernateSessionFactory
     {

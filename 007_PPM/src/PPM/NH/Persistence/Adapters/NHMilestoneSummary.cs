@@ -56,11 +56,21 @@ namespace PPM.NH.Persistence.Adapters
     public class NHMilestoneSummary : NHWorksSummary<MilestoneSummary>
     {
         public NHMilestoneSummary(MilestoneSummary milestoneSummary) : base(milestoneSummary) { }
+
+        /// <summary>
+        /// A new summary of the milestone for the model; Finish starts at the earliest date SQL
+        /// Server Compact holds.
+        /// </summary>
+        public NHMilestoneSummary(IHasSummary<MilestoneSummary> milestone, Model model)
+            : base(new MilestoneSummary { Milestone = (Milestone)milestone, Model = model, Finish = SqlCompactDateTime.Min }) { }
     }
 
     public class NHProjectSummary : NHWorksSummary<ProjectSummary>, PPMObjects.IProjectSummary
     {
         public NHProjectSummary(ProjectSummary projectSummary) : base(projectSummary) { }
+
+        public NHProjectSummary(IHasSummary<ProjectSummary> project, Model model)
+            : base(new ProjectSummary { Project = (Project)project, Model = model, Finish = SqlCompactDateTime.Min }) { }
 
         public System.DateTime? Start
         {

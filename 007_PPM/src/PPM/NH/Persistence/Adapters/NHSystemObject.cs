@@ -44,7 +44,7 @@ namespace PPM.NH.Persistence.Adapters
         /// <summary>
 		/// удаление.
 		/// </summary>
-        public void RemoveMe()
+        public virtual void RemoveMe()
         {
             // Deletes only the underlying system object; derived wrappers clear their own children
             // first.

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using PPM.NH.Core;
-using PPM.NH.Persistence.Adapters.DefaultValueFactory;
 using PPM.NH.Persistence.Adapters.HistoryObjects;
 using PPM.NH.Persistence.NHEngine;
 using PPMObjects;
+using WorkerStatus = PPMObjects.WorkerStatus;
 
 namespace PPM.NH.Persistence.Adapters
 {

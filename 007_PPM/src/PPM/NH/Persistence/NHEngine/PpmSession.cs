@@ -30,7 +30,7 @@ namespace PPM.NH.Persistence.NHEngine
 
         public void SaveOrUpdateCopy(object obj)
         {
-            _session.SaveOrUpdateCopy(obj);
+            _session.Merge(obj);
         }
 
         public void Delete(object obj)
@@ -65,7 +65,7 @@ namespace PPM.NH.Persistence.NHEngine
 
         public IQueryable<T> Linq<T>()
         {
-            return _session.Linq<T>();
+            return _session.Query<T>();
         }
 
         public void Update(object obj)
