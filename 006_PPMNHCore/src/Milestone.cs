@@ -38,7 +38,7 @@ namespace PPM.NH.Core
 		/// </summary>
 		public virtual IList<WorkPart> WorkParts
 		{
-			get; private set;
+			get; protected set;
 		}
 		/// <summary>
 		/// Целевая веха

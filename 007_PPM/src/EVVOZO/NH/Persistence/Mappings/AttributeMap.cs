@@ -13,7 +13,7 @@ namespace PPM.NH.Persistence.Mappings
             Map(x => x.Value).Length(256).Not.Nullable();
             // Each attribute must belong to a contact; this is the column the contact's Attributes
             // collection uses as its key.
-            References(x => x.Contact).Not.Nullable();
+            References(x => x.Contact, "Contact").Not.Nullable();
         }
     }
 }
