@@ -1,0 +1,132 @@
+using System;
+using System.Linq;
+using PPM.NH.Persistence;
+using PPMObjects;
+using ZentaNia.Core;
+using Xunit;
+
+namespace ZentaNia.Tests.Persistence
+{
+    /// <summary>The storage of a folder, opened as 010's ModelBridge opens it.</summary>
+    public class StorageTests
+    {
+        private static readonly DateTime Monday = new DateTime(2026, 12, 14);
+
+        private readonly string _connectionString = "Data Source=" + TestData.NewTempFolder() + @"\objects.sdf";
+
+        private NHSqlCompactStorage Open() => new NHSqlCompactStorage(_connectionString);
+
+        private NHSqlCompactStorage Create()
+        {
+            var storage = Open();
+            storage.CreateDatabase();
+            return storage;
+        }
+
+        /// <summary>A project with one milestone, one work of the current model and one employment of the worker.</summary>
+        private static IProject AddProject(IPProfilerStorage storage, IWorker worker)
+        {
+            var project = storage.Projects.Add();
+            project.Name = "Bridge";
+            var milestone = project.Milestones.Add();
+            milestone.Name = "Design";
+            var work = milestone[storage.Modeling.Current].Works.Add();
+            work.Name = "Drawings";
+            work.Amount = new Rational(5) / 2;
+            var employment = work.Employments.Add(worker);
+            employment.Begin = Monday;
+            return project;
+        }
+
+        [Fact]
+        public void WrittenObjectsReadBackFromASecondStorage()
+        {
+            var storage = Create();
+            storage.BeginTransaction();
+            var worker = storage.Workers.Add();
+            worker.FirstName = "Ivan";
+            worker.Contacts["e-mail"] = "ivan@example.org";
+            worker.Status.Modify(WorkerStatus.Inactive, "leave");
+            worker.Position.Modify("Engineer", "hired");
+            worker.Cost.RegularCost.SetValue4Range(Monday, null, new RegularCostEntry { Cost = 80, Period = TimeSpan.FromDays(1) });
+            worker.Cost.SpecialCosts.Add(new CostEntry { Cost = 15, DateFrom = Monday, DateTo = Monday.AddDays(7) });
+            AddProject(storage, worker);
+            var department = storage.Departments.Add();
+            department.DisplayName = "Design office";
+            department.Director = worker;
+            var holiday = new DayExceptionDefinition { Type = ExceptionTypes.Holidays, Start = Monday, Finish = Monday, Pattern = new EveryDays() };
+            storage.Calendar.Exceptions.Add(holiday);
+            storage.Commit();
+
+            var second = Open();
+            var model = second.Modeling.Current;
+            var read = second.Workers.Single();
+            Assert.Equal("Ivan", read.FirstName);
+            Assert.Equal("ivan@example.org", read.Contacts["e-mail"]);
+            Assert.Equal(WorkerStatus.Inactive, read.Status.Current);
+            Assert.Equal("Engineer", read.Position.Current);
+            Assert.Equal(80, read.Cost.RegularCost[Monday.AddDays(30)].Cost);
+            Assert.Equal(TimeSpan.FromDays(1), read.Cost.RegularCost[Monday].Period);
+            Assert.Equal(15, read.Cost.SpecialCosts.Single().Cost);
+
+            var milestone = second.Projects.Single(p => p.Name == "Bridge").Milestones.Single();
+            Assert.Equal("Design", milestone.Name);
+            var work = milestone[model].Works.Single();
+            Assert.Equal("Drawings", work.Name);
+            Assert.Equal(new Rational(5) / 2, work.Amount);
+            var employment = work.Employments.Single();
+            Assert.Equal(read.ID, employment.Employer.ID);
+            Assert.Equal(Monday, employment.Begin);
+            Assert.Equal(employment.ID, read[model].Employments.Single().ID);
+
+            var readDepartment = second.Departments.Single();
+            Assert.Equal("Design office", readDepartment.DisplayName);
+            Assert.Equal(read.ID, readDepartment.Director.ID);
+            Assert.Equal(holiday.Id, second.Calendar.Exceptions.Single().Id);
+            Assert.False(second.Calendar.IsWorkingDay(Monday));
+            Assert.True(second.Calendar.IsWorkingDay(Monday.AddDays(1)));
+        }
+
+        [Fact]
+        public void RemovingAProjectRemovesItsMilestonesWorksAndEmployments()
+        {
+            var storage = Create();
+            storage.BeginTransaction();
+            var worker = storage.Workers.Add();
+            var project = AddProject(storage, worker);
+            storage.Commit();
+            storage.BeginTransaction();
+            storage.Projects.Remove(storage.Projects.Single(p => p.ID == project.ID));
+            storage.Commit();
+
+            var second = Open();
+            var model = second.Modeling.Current;
+            Assert.Empty(second.Projects);
+            Assert.Empty(model.Works);
+            Assert.Empty(second.Workers.Single()[model].Employments);
+        }
+
+        [Fact]
+        public void RolledBackTransactionLeavesNothing()
+        {
+            var storage = Create();
+            storage.BeginTransaction();
+            AddProject(storage, storage.Workers.Add());
+            storage.Flush();
+            storage.Rollback();
+
+            var second = Open();
+            Assert.Empty(second.Workers);
+            Assert.Empty(second.Projects);
+            Assert.Empty(second.Modeling.Current.Works);
+        }
+
+        [Fact]
+        public void SecondBeginTransactionWhileOneIsOpenThrows()
+        {
+            var storage = Create();
+            storage.BeginTransaction();
+            Assert.Throws<InvalidOperationException>(() => storage.BeginTransaction());
+        }
+    }
+}
