@@ -119,7 +119,7 @@ namespace TracImport.TracEntities.Model
                     // id, created, changed, fields, and index 3 holds the field struct.
                     var edited = arrEdited[0] as object[];
 
-                    return new KeyValuePair<string, XmlRpcStruct>(edited[0] as string, edited[3] as XmlRpcStruct);
+                    return new KeyValuePair<string, XmlRpcStruct>(Convert.ToString(edited[0]), edited[3] as XmlRpcStruct);
                 }).ToList();
             }
             return _workItems;
