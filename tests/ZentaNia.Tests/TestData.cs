@@ -6,6 +6,7 @@ namespace ZentaNia.Tests
     /// <summary>Paths of the test data (tests/data, copied beside the test assembly) and of scratch folders.</summary>
     public static class TestData
     {
+        // The test folder, not the assembly's: xunit may run a shadow copy of the assembly.
         public static string Path(string relative) =>
             System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", relative);
 
