@@ -1,7 +1,7 @@
 using FluentNHibernate.Mapping;
-using Attribute = EVVOZO.NH.Core.Attribute;
+using Attribute = PPM.NH.Core.Attribute;
 
-namespace EVVOZO.NH.Persistence.Mappings
+namespace PPM.NH.Persistence.Mappings
 {
     public class AttributeMap : ClassMap<Attribute>
     {
@@ -13,7 +13,7 @@ namespace EVVOZO.NH.Persistence.Mappings
             Map(x => x.Value).Length(256).Not.Nullable();
             // Each attribute must belong to a contact; this is the column the contact's Attributes
             // collection uses as its key.
-            References(x => x.Contact).Not.Nullable();
+            References(x => x.Contact, "Contact").Not.Nullable();
         }
     }
 }
