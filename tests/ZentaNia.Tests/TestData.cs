@@ -7,7 +7,7 @@ namespace ZentaNia.Tests
     public static class TestData
     {
         public static string Path(string relative) =>
-            System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(TestData).Assembly.Location), "data", relative);
+            System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", relative);
 
         /// <summary>A new empty folder under the system's temp folder.</summary>
         public static string NewTempFolder()
