@@ -80,7 +80,7 @@ namespace MppImporter
 
         private milestoneType[] LoadMilestones()
         {
-            var ml = _project.getAllTasks().Enumerate().Where(t => t.getMilestone());
+            var ml = _project.getAllTasks().Enumerate<Task>().Where(t => t.getMilestone());
             return ml.Select(m => new milestoneType
             {
                 artifactID = m.getID().intValue().ToString(),
@@ -94,7 +94,7 @@ namespace MppImporter
         private performerType[] LoadPerformers()
         {
             // Resources with an ID of 0 or less are skipped.
-            var rl = _project.getAllResources().Enumerate().Where(r => r.getID().intValue() > 0);
+            var rl = _project.getAllResources().Enumerate<Resource>().Where(r => r.getID().intValue() > 0);
             return rl.Select(r =>
             {
                 var retval = new performerType();
@@ -113,7 +113,7 @@ namespace MppImporter
         {
             // Summary tasks, milestones and tasks without any work are left out of the work items.
             // Milestones are reported separately.
-            var workTasks = _project.getAllTasks().Enumerate().Where(t => !t.getSummary() && !t.getMilestone() && t.getWork() != null);
+            var workTasks = _project.getAllTasks().Enumerate<Task>().Where(t => !t.getSummary() && !t.getMilestone() && t.getWork() != null);
             // The status date is read once and reused to set the state of every task.
             var dtStatus = ReadStatusDate();
             return workTasks.Select(t =>
@@ -177,7 +177,7 @@ namespace MppImporter
         /// </summary>
         private IEnumerable<Task> AllSuccessorsLazy(Task t)
         {
-            var list = t.getSuccessors().Enumerate();
+            var list = t.getSuccessors().Enumerate<Relation>();
             if (list == null) return NoTaskArray;
             var current = list.Select(r => r.getTargetTask());
             return current.Concat(current.SelectMany(AllSuccessorsLazy));
@@ -206,14 +206,14 @@ namespace MppImporter
         private static IEnumerable<DaysRange> GetPeriods(Task task)
         {
             var totalRange = new DateRange(task.getStart(), task.getFinish()).ToDaysRange();
-            var splits = task.getSplits().Enumerate();
+            var splits = task.getSplits().Enumerate<DateRange>();
             if (splits != null)
                 //Splits follow by Start and Finish dates of each split
                 return splits.Select((x, i) => new { start = x.getStart().ToDateTime(), end = x.getEnd().ToDateTime(), index = i })
                     .Where(x => (x.index % 2) == 0)/* starts */
                     .Select(x => DaysRange.Intersect(totalRange, new DaysRange(x.start, getWorkingDayBack(GetCalendar(task), x.end, x.start/*skip non-working day before the start*/))));
 
-            var assignments = task.getResourceAssignments().Enumerate();
+            var assignments = task.getResourceAssignments().Enumerate<ResourceAssignment>();
             if (assignments != null)
             {
                 // Assignments without work are left out, so that zero-work assignments do not
@@ -313,7 +313,7 @@ namespace MppImporter
 
         private static IEnumerable<WorkItemTypePerformer> GetTaskPerformers(Task task)
         {
-            var assignments = task.getResourceAssignments().Enumerate().Where(asign => asign.getResource() != null);
+            var assignments = task.getResourceAssignments().Enumerate<ResourceAssignment>().Where(asign => asign.getResource() != null);
             // The assignment units are rounded to a whole number with the same rule as work
             // minutes. Assignments that have no resource are left out beforehand.
             return assignments.Select(assign => new WorkItemTypePerformer { ID = assign.getResource().getID().intValue().ToString(), participation = RoundUp(assign.getUnits().doubleValue()).ToString() }).ToList();
