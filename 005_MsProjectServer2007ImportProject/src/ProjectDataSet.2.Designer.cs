@@ -7,8 +7,6 @@ namespace MsProjectServer2007Import.ProjectService {
     public partial class ProjectDataSet : global::System.Data.DataSet {
         public partial class TaskRow : global::System.Data.DataRow {
             
-            private TaskDataTable tableTask;
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsTASK_HAS_LINKED_FIELDSNull() {
                 return IsNull(this.tableTask.TASK_HAS_LINKED_FIELDSColumn);
