@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Markup;
 using ZentaNia.Core;
 using ZentaNia.Core.Weak;
 
@@ -7,12 +8,14 @@ namespace ZentaNia.Controls {
 	/// A page description. Each setter raises a change notification only when the value actually
 	/// differs.
 	/// </summary>
+	[ContentProperty("Content")]
 	public class ActionPage : NotifyPropertyChanged {
 
 		private string _Title;
 		private string _ContentBinding;
 		private DataTemplate _ContentTemplate;
 		private object _Tag;
+		private object _Content;
 		private string _Id;
 
 		public string Title {
@@ -23,6 +26,26 @@ namespace ZentaNia.Controls {
 				if (_Title == value) return;
 				_Title = value;
 				Modified("Title");
+			}
+		}
+
+		/// <summary>
+		/// The name the page markup gives the title.
+		/// </summary>
+		public string Header {
+			get { return Title; }
+			set { Title = value; }
+		}
+
+		/// <summary>
+		/// An element nested in the page markup; shown instead of the ContentTemplate control.
+		/// </summary>
+		public object Content {
+			get { return _Content; }
+			set {
+				if (_Content == value) return;
+				_Content = value;
+				Modified("Content");
 			}
 		}
 

@@ -132,7 +132,7 @@ namespace ZentaNia.Controls {
 				cc.SetBinding(ContentControl.ContentProperty, new Binding(ActivePage.ContentBindingPath));
 			}
 
-			ActionContentHolder.Child = cc;
+			ActionContentHolder.Child = ActivePage.Content as UIElement ?? cc;
 			PageTitle.Text = ActivePage.Title;
 			go.Begin(this, false);
 		}
