@@ -21,7 +21,7 @@ namespace ZentaNia.Calculation
     // aggregation function
     private Aggregator _agr;
     // collection of item for aggregation
-    private IReadOnlyCollection<T> _target;
+    private Core.IReadOnlyCollection<T> _target;
     // invalidation capabilities
     private EventReceiver _invalidator, _onAdd, _onRemove;
     // data update flags
@@ -42,7 +42,7 @@ namespace ZentaNia.Calculation
       _onRemove = new EventReceiver<ObjectEventArgs>((x, y) => OnRemoveItem(y.Arg as T));
     }
 
-    public IReadOnlyCollection<T> Target {
+    public Core.IReadOnlyCollection<T> Target {
 
       get { return _target; }
       set {

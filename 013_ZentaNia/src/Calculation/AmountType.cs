@@ -8,6 +8,13 @@ namespace ZentaNia.Calculation
   public enum AmountType
   {
     Hours,
-    Tasks
+    Tasks,
+    // The names callers use for the same two modes.
+    WorkingHours = Hours,
+    HoursAmount = Hours,
+    Work = Hours,
+    CostInCurrency = Hours,
+    days = Hours,
+    TASK = Tasks
   }
 }

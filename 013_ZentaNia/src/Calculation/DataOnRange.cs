@@ -50,6 +50,10 @@ namespace ZentaNia.Calculation
         Enumerable.Range(0, Data.Length).All(i => Compare(data[i], other.Data[i]));
     }
 
+    static bool Compare(T one, T two) {
+      return Equality.IsEquals(one, two);
+    }
+
     public override int GetHashCode() {
       // Uses the array reference, so equal content in different arrays may hash differently.
       return Range.GetHashCode() ^ Data.GetHashCode();

@@ -27,7 +27,7 @@ namespace ZentaNia.Calculation
       return ((double)Math.Round(value * 10)) / 10;
     }
     /// <summary> Classic rounding to 1 number after comma. </summary>
-    public static double Round1(Rational value) {
+    public static double Round1(this Rational value) {
       return Numbers.Round1(value.ToDouble());
     }
     /// <summary> Classic rounding to 6 number after comma. </summary>
@@ -48,7 +48,7 @@ namespace ZentaNia.Calculation
       return ((double)Math.Round(value * order)) / order;
     }
     /// <summary> Classic rounding to N number after comma. </summary>
-    public static double RoundN(Rational value, int digits) {
+    public static double RoundN(this Rational value, int digits) {
       return Numbers.RoundN(value.ToDouble(), digits);
     }
 

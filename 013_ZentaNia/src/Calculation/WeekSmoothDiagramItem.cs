@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using ZentaNia.Core;
+using Weak = ZentaNia.Core.Weak;
 
 namespace ZentaNia.Calculation
 {
