@@ -30,5 +30,5 @@ namespace PPMObjects
             return ded.Pattern.Includes(ded.Start, day);
         }
     }
-    public enum ExceptionTypes { Holidays, Workdays }
+    public enum ExceptionTypes { Holidays, Workdays, Holiday = Holidays, NonWorkdays = Holidays, Workday = Workdays }
 }

@@ -1,7 +1,9 @@
 namespace PPMObjects
 {
-    public enum WorkMode { Standard, Activity }
-    public enum ProjectState {  Active, Inactive }
+    public enum WorkMode { Standard, Activity, Other,
+        // The names the model and the UI read: Other is the non-project works.
+        Project = Standard, Common = Standard, Unknown = Standard, ActivityProject = Activity, Manual = Activity, IndividualWork = Other, External = Other }
+    public enum ProjectState {  Active, Inactive, Actual = Active, Archive = Inactive, Completed = Inactive }
     public interface IProject : IProjectDescription, IHasProperties, IStoredObject
     {
         IHistory<ProjectState?> State { get; }

@@ -4,7 +4,7 @@ using ZentaNia.Core;
 
 namespace PPMObjects
 {
-    public enum WorkerStatus { Active, Inactive }
+    public enum WorkerStatus { Active, Inactive, OnCurrentProject = Active, Fired = Inactive }
     public interface IWorker : IContactInformation, IHasProperties, IStoredObject
     {
         /// <summary>

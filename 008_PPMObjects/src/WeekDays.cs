@@ -17,5 +17,7 @@ namespace PPMObjects
         Thursday = 16,
         Friday = 32,
         Saturday = 64,
+        Sun = Sunday, Mon = Monday, Tue = Tuesday, Wed = Wednesday, Thu = Thursday, Fri = Friday, Sat = Saturday,
+        Default = Monday | Tuesday | Wednesday | Thursday | Friday,
     }
 }

@@ -8,7 +8,7 @@ namespace ZentaNia.Model
     /// </summary>
     interface ICollectionHost<T>
     {
-        IReadOnlyCollection<T> CollectionView { get; }
+        Core.IReadOnlyCollection<T> CollectionView { get; }
 
         void Add(T wp);
 

@@ -9,6 +9,10 @@ namespace ZentaNia.Model
         PerformedAfterDueDate,
         EstablishedOnFutureDate,
         ProblemImpracticable,
-        NotPerfromed
+        NotPerfromed,
+        // The names 009 reads for the same states.
+        PerfromedInTime = PerformedInTime, Ok = PerformedInTime, Done = PerformedInTime,
+        PerformedAfteDueDate = PerformedAfterDueDate, BehindSchedule = PerformedAfterDueDate, OverDone = PerformedAfterDueDate,
+        Future = EstablishedOnFutureDate, Problems = ProblemImpracticable, Missed = NotPerfromed
     }
 }

@@ -32,7 +32,7 @@ namespace ZentaNia.Model
             WorkPart = wp;
         }
 
-        public IReadOnlyCollection<DaysRange> Ranges
+        public Core.IReadOnlyCollection<DaysRange> Ranges
         {
             get;
             private set;

@@ -12,6 +12,8 @@ namespace ZentaNia.Model
         TwoWeeks,
         OneMonth,
         ThreeMonth,
-        Unlimited
+        Unlimited,
+        Interval1Day,
+        Interval1Week
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using PPMObjects;
 using ZentaNia.Calculation;
 using ZentaNia.Core;
-using ZentaNia.Model.Localization;
 
 namespace ZentaNia.Model
 {

@@ -9,7 +9,6 @@ using ZentaNia.Calculation;
 using ZentaNia.Core;
 using ZentaNia.Elements;
 using ZentaNia.Core.Weak;
-using ZentaNia.Presentation.WPF;
 using PPMObjects;
 using System.Windows.Media;
 
@@ -285,8 +284,8 @@ namespace ZentaNia.Model
             }
         }
  
-        private IReadOnlyCollection<Milestone> _milestonesView;
-        public IReadOnlyCollection<Milestone> Milestones
+        private Core.IReadOnlyCollection<Milestone> _milestonesView;
+        public Core.IReadOnlyCollection<Milestone> Milestones
         {
             // Read-only view over the internal collection; milestones are added only through
             // NewMilestone.

@@ -12,7 +12,7 @@ namespace ZentaNia.Model
 {
     public class ProjectDataProvider
     {
-        public enum ProviderType { Disabled, FileSystem, Web };
+        public enum ProviderType { Disabled, FileSystem, Web, None = Disabled, File = FileSystem, Http = Web };
 
         /// <summary>
         /// Sentinel with no importer factory; CreateImporter rejects the Disabled type before the

@@ -5,7 +5,6 @@ using System.Windows;
 using PPMObjects;
 using ZentaNia.Calculation;
 using ZentaNia.Core;
-using ZentaNia.Model.Localization;
 
 namespace ZentaNia.Model
 {
@@ -78,7 +77,7 @@ namespace ZentaNia.Model
 		/// <summary>
 		/// Все работники, когда-либо участвовавшие в проекте.
 		/// </summary>
-		public IReadOnlyCollection<Worker> Employees
+		public Core.IReadOnlyCollection<Worker> Employees
 		{
 			get
 			{
@@ -91,7 +90,7 @@ namespace ZentaNia.Model
 		/// <summary>
 		/// Работники, назначенные на проект в данный момент.
 		/// </summary>
-		public IReadOnlyCollection<Worker> ActiveEmployees
+		public Core.IReadOnlyCollection<Worker> ActiveEmployees
 		{
 			get
 			{
@@ -103,7 +102,7 @@ namespace ZentaNia.Model
 		/// Трудозатраты по проекту.
 		/// Зритель должен следить за изменением состава коллекции.
 		/// </summary>
-		public IReadOnlyCollection<Employment> Employments
+		public Core.IReadOnlyCollection<Employment> Employments
 		{
 			get
 			{
@@ -126,7 +125,7 @@ namespace ZentaNia.Model
 			Invalidate();
 		}
 
-		public IReadOnlyCollection<MilestoneDiagram> Milestones
+		public Core.IReadOnlyCollection<MilestoneDiagram> Milestones
 		{
 			get
 			{
@@ -244,7 +243,7 @@ namespace ZentaNia.Model
 
 		#region ICollectionHost
 
-		public IReadOnlyCollection<WorkPart> CollectionView
+		public Core.IReadOnlyCollection<WorkPart> CollectionView
 		{
 			get
 			{
@@ -301,8 +300,8 @@ namespace ZentaNia.Model
 
 		ICollectionHost<WorkPart> _host;
 
-		IReadOnlyCollection<Employment> _AllEmployments;
-		IReadOnlyCollection<MilestoneDiagram> _milestones;
+		Core.IReadOnlyCollection<Employment> _AllEmployments;
+		Core.IReadOnlyCollection<MilestoneDiagram> _milestones;
 		AggregateItem<WorkPart> _uncompletedWorks;
 		#endregion
 	}

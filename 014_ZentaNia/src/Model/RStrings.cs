@@ -5,12 +5,6 @@ using ZentaNia.Calculation;
 
 namespace ZentaNia.Model
 {
-    public interface IStringResourceAccessor
-    {
-        string GetString(StringResource resKey);
-        string GetStringByID(string p);
-    }
-
     public static class RStrings
     {
         public static IStringResourceAccessor ResourceAccessor

@@ -21,7 +21,7 @@ namespace ZentaNia.Model
 		/// The host itself is the read-only view; writes go through Add and Remove to the wrapped
 		/// source.
 		/// </summary>
-		public IReadOnlyCollection<T> CollectionView
+		public Core.IReadOnlyCollection<T> CollectionView
 		{
 			get { return this; }
 		}

@@ -87,6 +87,11 @@ namespace ZentaNia.Model
         TaskForWork56789,
         AttentionMessageHeader,
         SkillAlwaysExist,
-        DeadLineName
+        DeadLineName,
+        // The names 010 and 012 read.
+        AttentionCap, ChangeProjectDuedate, ChangeProjectLeader, ChangeProjectState,
+        Grouping_Projects_Employees, Grouping_Projects_Milestones, Grouping_Projects_Works, Grouping_Skills_Workers, Grouping_Workers_Projects,
+        HoursPattern, TasksPattern, IndividualSkills, Milestone, Milestones, Nobody, Nothing, PositionChangedComment, StatusChangedComment,
+        Projects, Workers, Works, ResourceEmptyName, SkillExists, UnassignedEmployees, UnknownGroup
     }
 }

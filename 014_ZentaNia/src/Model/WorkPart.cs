@@ -274,7 +274,7 @@ namespace ZentaNia.Model
             _WorkEmployments.Remove(emp);
         }
 
-        public IReadOnlyCollection<Employment> Employments
+        public Core.IReadOnlyCollection<Employment> Employments
         {
             get { return _WorkEmployments.ToReadOnly(); }
         }
