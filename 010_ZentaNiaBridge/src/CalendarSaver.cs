@@ -1,5 +1,6 @@
 using System;
 using ZentaNia.Core;
+using Weak = ZentaNia.Core.Weak;
 using ZentaNia.Model;
 using PPMObjects;
 
@@ -63,6 +64,11 @@ namespace ZentaNia.Bridge
                 return _calendarAccesor(Source);
 
             }
+        }
+
+        public WorkingCalendar DefaultCalendar
+        {
+            get { return Target.Model.Options.DefaultCalendar; }
         }
 
 

@@ -1,5 +1,4 @@
 using ZentaNia.Model;
-using ZentaNia.Model.Extensions;
 using SPEC = PPMObjects;
 
 namespace ZentaNia.Bridge

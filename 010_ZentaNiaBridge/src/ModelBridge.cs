@@ -192,10 +192,10 @@ namespace ZentaNia.Bridge
             // Each model worker gets a WorkerBridge wrapper indexed by its target, so lookups and
             // removals can reach the storage object; this must be attached before loading, because
             // LoadWorkersCollection relies on the index entry that NewWorker creates.
-            _workers = Model.Workers.Convert(x => new WorkerBridge(x), true).ToIndex(x => x.Target);
+            _workers = Model.Workers.Convert(x => WorkerBridge.CreateBridge(x, () => Storage.Workers.Add(), this), true).ToIndex(x => x.Target);
             _workers.KeyRemoved += new EventHandler<KeyRemovedEventArgs<Worker, WorkerBridge>>(_workers_KeyRemoved);
 
-            _projects = Model.Projects.Convert(x => new ProjectBridge(x), true).ToIndex(x => x.Target);
+            _projects = Model.Projects.Convert(x => ProjectBridge.CreateBridge(x, () => Storage.Projects.Add(), this), true).ToIndex(x => x.Target);
             _projects.KeyRemoved += new EventHandler<KeyRemovedEventArgs<Project, ProjectBridge>>(_projects_KeyRemoved);
         }
 

@@ -1,6 +1,5 @@
 using ZentaNia.Core;
 using ZentaNia.Model;
-using ZentaNia.Model.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -22,7 +21,7 @@ namespace ZentaNia.Bridge
 
         public Common.IModel Persistent { get; private set; }
 
-        public IModelBridge Bridge { get; private set; }
+        public ModelBridgeWrapper Bridge { get; private set; }
 
         /// <summary>
         /// One reflector per project, keyed by the in-memory project; removed and disposed when the

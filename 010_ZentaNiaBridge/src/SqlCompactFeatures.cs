@@ -2,7 +2,7 @@ using System;
 
 namespace ZentaNia.Bridge
 {
-    class SqlCompactFeatures
+    static class SqlCompactFeatures
     {
         public static DateTime MinDateValue
         {
@@ -10,12 +10,12 @@ namespace ZentaNia.Bridge
             get { return new DateTime(1753, 01, 01); }
         }
 
-        public static DateTime? Date2Nullable(DateTime factDate)
+        public static DateTime? Date2Nullable(this DateTime factDate)
         {
             return factDate == MinDateValue ? default(DateTime?) : new DateTime?(factDate);
         }
 
-        public static DateTime Nullable2Date(DateTime? dateValue)
+        public static DateTime Nullable2Date(this DateTime? dateValue)
         {
             return dateValue.HasValue ? dateValue.Value: MinDateValue;
         }

@@ -14,7 +14,7 @@ namespace ZentaNia.Model
         /// Tags are either system tags, which carry the "@$" prefix, or user tags; a null key
         /// throws here.
         /// </summary>
-        public static bool IsUserTag(string p)
+        public static bool IsUserTag(this string p)
         {
             return !p.StartsWith(SystemTagPrefix);
         }
@@ -22,7 +22,7 @@ namespace ZentaNia.Model
         /// The model collection is cleared first, so it ends up holding exactly the converted data
         /// items, in source order.
         /// </summary>
-        public static void FillModelColl<TD, TM>(IEnumerable<TD> datacol,
+        public static void FillModelColl<TD, TM>(this IEnumerable<TD> datacol,
             ICollection<TM> modelcol, Func<TD, TM> data2model)
         {
             modelcol.Clear();
@@ -92,7 +92,7 @@ namespace ZentaNia.Model
         /// Keys with the system prefix are never removed here, so system tags survive a user tag
         /// save; added or changed keys are copied as they stand.
         /// </summary>
-        public static void SaveUserTags(IDictionary<string,string> iDictionary, IDictionary<string,string> ModelUserTags)
+        public static void SaveUserTags(this IDictionary<string,string> iDictionary, IDictionary<string,string> ModelUserTags)
         {
             var toRemove = iDictionary.Keys.Where(x => IsUserTag(x) && !ModelUserTags.Keys.Any(y => y == x)).ToArray();
             var toAdd = ModelUserTags.Keys.Where(x => !iDictionary.Keys.Any(y => y == x)).ToArray();
@@ -207,7 +207,7 @@ namespace ZentaNia.Model
         /// <summary>
         /// Null or empty text falls back to defaultVal; malformed text throws FormatException.
         /// </summary>
-        public static DateTime ToXmlDateTime(String p, DateTime defaultVal)
+        public static DateTime ToXmlDateTime(this String p, DateTime defaultVal)
         {
             if (String.IsNullOrEmpty(p))
                 return defaultVal;

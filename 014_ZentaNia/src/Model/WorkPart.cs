@@ -269,6 +269,14 @@ namespace ZentaNia.Model
             _WorkEmployments.Add(emp);
         }
 
+        /// <summary>Adds a new employment of the worker (null for nobody) and returns it.</summary>
+        public Employment Add(string externID, Worker who, WorkAmount howMuch, DateTime begin, DateTime end, bool isComplete)
+        {
+            var emp = new Employment(externID, who, howMuch, begin, end, isComplete);
+            Add(emp);
+            return emp;
+        }
+
         public void Remove(Employment emp)
         {
             _WorkEmployments.Remove(emp);
