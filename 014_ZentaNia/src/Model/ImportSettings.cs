@@ -32,7 +32,7 @@ namespace ZentaNia.Model
             Password = x.ReadAttribute("Password");
             _projectName = x.ReadAttribute("ProjectName");
             Uri = x.ReadAttribute("Uri");
-            TakeIntoPerformerEfficiency = x.ReadAttribute("TakeIntoPerformerEfficiency") == bool.TrueString;
+            TakeIntoPerformerEfficiency = (bool)x.Attribute("TakeIntoPerformerEfficiency");
             foreach (var p in x.Elements("Performer"))
                 PerformersToWorkers[p.ReadAttribute("ID")] = p.ReadAttribute("Worker");
         }
