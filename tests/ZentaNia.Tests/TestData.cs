@@ -6,9 +6,9 @@ namespace ZentaNia.Tests
     /// <summary>Paths of the test data (tests/data, copied beside the test assembly) and of scratch folders.</summary>
     public static class TestData
     {
-        /// <remarks>From the assembly's CodeBase: the runner shadow-copies the assembly without its data.</remarks>
+        // The test folder, not the assembly's: xunit may run a shadow copy of the assembly.
         public static string Path(string relative) =>
-            System.IO.Path.Combine(System.IO.Path.GetDirectoryName(new Uri(typeof(TestData).Assembly.CodeBase).LocalPath), "data", relative);
+            System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", relative);
 
         /// <summary>A new empty folder under the system's temp folder.</summary>
         public static string NewTempFolder()
