@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Runtime.Serialization;
-using Lic.Core.Common;
 
 namespace Lic.Core.Client
 {
@@ -77,7 +76,7 @@ namespace Lic.Core.Client
             {
                 // Any failure, whether in storage, the request or validation, is wrapped in one
                 // activation error, with the cause kept as the inner exception.
-                throw new ApplicationException(Lic.Core.Common.LicMessages.ActivationFailed(), e);
+                throw new ApplicationException(LicMessages.ActivationFailed(), e);
             }
         }
 
