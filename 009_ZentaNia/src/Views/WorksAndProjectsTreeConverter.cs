@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Oyster.IntX;
 using ZentaNia.Calculation;
 using ZentaNia.Core;
 using ZentaNia.Core.Weak;
