@@ -86,7 +86,7 @@ namespace ZentaNia.Elements
 		{
 			switch (result)
 			{
-				case "delete":
+				case "clear":
 					bRetry = false;
 					// Clearing needs a second confirmation; if it is declined, no retry happens
 					// and the action is dropped.
