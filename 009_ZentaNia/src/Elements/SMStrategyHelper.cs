@@ -32,14 +32,14 @@ namespace ZentaNia.Elements
 		}
 
 		/// <summary>
-		/// Known names are "create", "open", "copy" and "move"; any other name throws
+		/// Known names are "new", "open", "copy" and "move"; any other name throws
 		/// ArgumentException.
 		/// </summary>
 		public static SMStrategyFactory GetFactory(string type)
 		{
 			switch (type)
 			{
-				case "create":
+				case "new":
 					return (host, res, gui, ftools) => Create<CreateStorageStrategy>(host, res, gui, ftools);
 				case "open":
 					return (host, res, gui, ftools) => Create<OpenStorageStrategy>(host, res, gui, ftools);
