@@ -58,6 +58,12 @@ namespace ZentaNia.Elements
 		
 
 
+		// fMode flags of DocumentProperties, and the dialog result it returns for OK.
+		internal const int DM_OUT_BUFFER = 2;
+		internal const int DM_IN_PROMPT = 4;
+		internal const int DM_IN_BUFFER = 8;
+		internal const int IDOK = 1;
+
 		[DllImport("winspool.Drv", EntryPoint = "DocumentPropertiesW", SetLastError = true, ExactSpelling = true,
 		 CallingConvention = CallingConvention.StdCall)]
 		internal static extern int DocumentProperties(IntPtr hwnd, IntPtr hPrinter,
