@@ -23,6 +23,17 @@ namespace ZentaNia.Display
 		EventReceiver _propertChangedDuplicate;
 
 		/// <summary>
+		/// Создание редактора
+		/// </summary>
+		protected ModelItemEditor(T baseObject, DiagramDataItem baseDiagram, ObjectsDisplayData dataSource) {
+			_baseObject = baseObject;
+			_baseDiagram = baseDiagram;
+			_dataSource = dataSource;
+			_propertChangedDuplicate = new EventReceiver<PropertyChangedEventArgs>(DuplicatePropertyChanged);
+			baseObject.Triggers.anyChange.AddReceiver(_propertChangedDuplicate);
+		}
+
+		/// <summary>
 		/// Редактируемый объект
 		/// </summary>
 		public T BaseObject { 

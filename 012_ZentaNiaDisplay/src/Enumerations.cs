@@ -23,7 +23,12 @@ namespace ZentaNia.Display
 		/// Трудоёмкость
 		/// </summary>
 		[AddString("Трудоёмкость", true)]
-		Workload
+		Workload,
+
+		Pie,
+		Band,
+		Planning,
+		WorkingTime
 	}
 
 	/// <summary>

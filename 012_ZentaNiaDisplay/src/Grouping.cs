@@ -25,7 +25,7 @@ namespace ZentaNia.Display {
 		:   NotifyPropertyChanged {
 		ObservableCollection<GroupingType> _groupingTypes;
 		AutoCollection<Project> _stdProjects;
-		IReadOnlyCollection<Employment> _unassignedEmployments;
+		Core.IReadOnlyCollection<Employment> _unassignedEmployments;
 
 		/// <summary>
 		/// Grouping constructor
@@ -52,7 +52,7 @@ namespace ZentaNia.Display {
 		/// <summary>
 		/// Gets all projects that are of standard schedule type with automatic updating processor.
 		/// </summary>
-		public IReadOnlyCollection<Project> StandardProjects {
+		public Core.IReadOnlyCollection<Project> StandardProjects {
 			get {
 				// Only projects of standard work mode are shown, because this list is used by the
 				// milestones grouping.
@@ -71,7 +71,7 @@ namespace ZentaNia.Display {
 		/// only employments with active project are visible. Employments 
 		/// are automatically updated when a project state is changed.
 		/// </remarks>
-		public IReadOnlyCollection<Employment> UnassignedEmployments {
+		public Core.IReadOnlyCollection<Employment> UnassignedEmployments {
 			get {
 				return _unassignedEmployments ??
 					(_unassignedEmployments = Model.EmploymentsData.All
@@ -88,7 +88,7 @@ namespace ZentaNia.Display {
 		/// <summary>
 		/// Gets all incomplete unnassigned employments.
 		/// </summary>
-		public IReadOnlyCollection<Employment> IncompleteUnassignedEmployments {
+		public Core.IReadOnlyCollection<Employment> IncompleteUnassignedEmployments {
 			get {
 				// This builds a new filtered view on every call; the result is not cached like the
 				// other properties.
@@ -117,10 +117,10 @@ namespace ZentaNia.Display {
 		/// <summary>
 		/// A group with skills.
 		/// </summary>
-		IReadOnlyCollection<NavigationItem> GetSkillsWorkers() {
+		Core.IReadOnlyCollection<NavigationItem> GetSkillsWorkers() {
 			// Each skill becomes a group holding the employees with that skill; the no-skill group
 			// is added after them, and everything is merged and sorted by name.
-			var groups = new WeakObservableCollection<IReadOnlyCollection<NavigationItem>>() {
+			var groups = new WeakObservableCollection<Core.IReadOnlyCollection<NavigationItem>>() {
 				Model.Classifiers.Skills.ToReadOnly()
 					.Convert(skill =>
 						NavigationGroupItem.SkillGroup(
@@ -146,10 +146,10 @@ namespace ZentaNia.Display {
 				.UpdateOn(item => item.Triggers["Name"]);
 		}
 
-		IReadOnlyCollection<NavigationItem> GetWorkersProjects() {
+		Core.IReadOnlyCollection<NavigationItem> GetWorkersProjects() {
 			// Each employee gets a group with their projects, followed by the nobody projects
 			// group.
-			var groups = new WeakObservableCollection<IReadOnlyCollection<NavigationItem>>() {
+			var groups = new WeakObservableCollection<Core.IReadOnlyCollection<NavigationItem>>() {
 				ModelView.Employees.Convert(w => EmployeeNavigationItem.WorkerWithProjects(w, ModelView.ProjectsOf(w), GetDiagramBuilderSource()), false),
 									new ProjectsOfNobody(UnassignedEmployments)
 			};
@@ -161,7 +161,7 @@ namespace ZentaNia.Display {
 				.UpdateOn(n => n.Triggers["Name"]);
 		}
 
-		IReadOnlyCollection<NavigationItem> GetProjectsEmployees() {
+		Core.IReadOnlyCollection<NavigationItem> GetProjectsEmployees() {
 			// This provider adds a group of employees not assigned to any project to the project
 			// list.
 			var provider = new[] {
@@ -202,14 +202,14 @@ namespace ZentaNia.Display {
 
 		ProtectedCollection<NavigationItem> GetProjectsWorks() {
 			return ModelView.Projects
-				.Convert(p => ProjectNavigationItem.ProjectWithWorks(p, GetDiagramBuilderSource()), false)
+				.Convert(p => ProjectNavigationItem.ProjectWithWorks(p, GetDiagramBuilderSource()) as NavigationItem, false)
 				.ToAutoProcessed()
 				.DelaySortedOn(NavigationItem.Compare)
 				.UpdateOn(i1 => i1.Triggers["Name"])
 				.UpdateOn(i1 => i1.Triggers["Priority"]);
 		}
 
-		IReadOnlyCollection<NavigationItem> GetProjectsMilestones() {
+		Core.IReadOnlyCollection<NavigationItem> GetProjectsMilestones() {
 			return StandardProjects
 				.Convert(p => ProjectNavigationItem.ProjectWithMilestones(p, GetDiagramBuilderSource()), false)
 				.ToAutoProcessed()
@@ -223,7 +223,7 @@ namespace ZentaNia.Display {
 		/// The image is looked up as a brush resource named "Image" followed by the group name; if
 		/// no application is running or no such brush exists, the grouping has no image.
 		/// </summary>
-		GroupingType CreateOneGroupingType(Model.StringResource groupName, Func<IReadOnlyCollection<NavigationItem>> itemsProvider, KeyHandlerAttribute hotKey) {
+		GroupingType CreateOneGroupingType(Model.StringResource groupName, Func<Core.IReadOnlyCollection<NavigationItem>> itemsProvider, KeyHandlerAttribute hotKey) {
 			var groupType = new GroupingType(
 				RStrings.GetString(groupName),
 				groupName.ToString(),
@@ -261,9 +261,9 @@ namespace ZentaNia.Display {
 		/// </summary>
 		class NoSkillItemGroup
 			:   ProtectedCollection<NavigationItem> {
-			IReadOnlyCollection<Worker> _workerNoSkill;
-			IReadOnlyCollection<Employment> _unassignedEmployments;
-			IReadOnlyCollection<NavigationItem> _items;
+			Core.IReadOnlyCollection<Worker> _workerNoSkill;
+			Core.IReadOnlyCollection<Employment> _unassignedEmployments;
+			Core.IReadOnlyCollection<NavigationItem> _items;
 			EventReceiver _updateMe;
 			WeakFunction<NavigationItem.DiagramBuilderMethod> _builder;
 			Counters _colorCounter;
@@ -271,16 +271,16 @@ namespace ZentaNia.Display {
 			/// <summary>
 			/// This is what we navigate.
 			/// </summary>
-			IReadOnlyCollection<NavigationItem> NavigateItems {
+			Core.IReadOnlyCollection<NavigationItem> NavigateItems {
 				get {
 					return _items ?? (_items = CreateChildren());
 				}
 			}
 
-			IReadOnlyCollection<NavigationItem> CreateChildren() {
+			Core.IReadOnlyCollection<NavigationItem> CreateChildren() {
 				// The employees without skills come first, followed by the group of unassigned
 				// employments.
-				var groupList = new WeakObservableCollection<IReadOnlyCollection<NavigationItem>> {
+				var groupList = new WeakObservableCollection<Core.IReadOnlyCollection<NavigationItem>> {
 				_workerNoSkill
 					.Convert( w => new EmployeeNavigationItem(w, _builder) as NavigationItem, false)
 					.ToAutoProcessed()
@@ -307,7 +307,7 @@ namespace ZentaNia.Display {
 			/// <param name="db">
 			/// A Diagram builder function. 
 			/// </param>
-			public NoSkillItemGroup(IReadOnlyCollection<Worker> visibleWorkers, IReadOnlyCollection<Employment> unassignedEmployments, Counters colorCounter, WeakFunction<NavigationItem.DiagramBuilderMethod> db) {
+			public NoSkillItemGroup(Core.IReadOnlyCollection<Worker> visibleWorkers, Core.IReadOnlyCollection<Employment> unassignedEmployments, Counters colorCounter, WeakFunction<NavigationItem.DiagramBuilderMethod> db) {
 				Contract.IsNotNull(visibleWorkers);
 				Contract.IsNotNull(unassignedEmployments);
 				Contract.IsNotNull(db);
@@ -363,8 +363,8 @@ namespace ZentaNia.Display {
 		class ProjectsOfNobody
 			 :  ProtectedCollection<NavigationItem>,
 				INavigationNodeVisitor {
-			IReadOnlyCollection<Employment> _unassignedEmployments;
-			IReadOnlyCollection<Project> _unassignedProjects;
+			Core.IReadOnlyCollection<Employment> _unassignedEmployments;
+			Core.IReadOnlyCollection<Project> _unassignedProjects;
 			bool _updating;
 			WeakEvent _trigger;
 
@@ -372,7 +372,7 @@ namespace ZentaNia.Display {
 				return src.Accept(this) as DiagramDataItem;
 			}
 
-			public ProjectsOfNobody(IReadOnlyCollection<Employment> unassignedEmployments) {
+			public ProjectsOfNobody(Core.IReadOnlyCollection<Employment> unassignedEmployments) {
 				Contract.AllIsNotNull(unassignedEmployments);
 				_unassignedEmployments = unassignedEmployments;
 				_trigger = new WeakEvent(this);
@@ -473,11 +473,11 @@ namespace ZentaNia.Display {
 		class NobodyInProject
 			 :  ProtectedCollection<NavigationItem> {
 			NavigationItem.DiagramBuilderMethod _builderMethod;
-			IReadOnlyCollection<Employment> _nobodyEmployments;
+			Core.IReadOnlyCollection<Employment> _nobodyEmployments;
 			bool _isUpdating;
 
 
-			public NobodyInProject(IReadOnlyCollection<Employment> unassignedEmployments, Project prj) {
+			public NobodyInProject(Core.IReadOnlyCollection<Employment> unassignedEmployments, Project prj) {
 				Contract.AllIsNotNull(unassignedEmployments, prj);
 				_nobodyEmployments = unassignedEmployments
 					.ToAutoProcessed()
@@ -527,14 +527,14 @@ namespace ZentaNia.Display {
 		class NobodyInNoSkill
 			:   ProtectedCollection<NavigationItem> {
 			EventReceiver _updater;
-			IReadOnlyCollection<Employment> _unassignedEmployments;
+			Core.IReadOnlyCollection<Employment> _unassignedEmployments;
 			WeakEvent _trigger;
 
 			/// <summary>
 			/// NobodyInNoSkill constructor.
 			/// </summary>
 			/// <param name="unassignedEmployments">The collection with employments with nobody.</param>
-			public NobodyInNoSkill(IReadOnlyCollection<Employment> unassignedEmployments) {
+			public NobodyInNoSkill(Core.IReadOnlyCollection<Employment> unassignedEmployments) {
 				Contract.IsNotNull(unassignedEmployments);
 				_unassignedEmployments = unassignedEmployments;
 				_updater = new EventReceiver(Update);

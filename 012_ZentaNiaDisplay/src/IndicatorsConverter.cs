@@ -7,7 +7,6 @@ using ZentaNia.Model;
 using ZentaNia.Calculation;
 using ZentaNia.Core;
 using ZentaNia.Elements;
-using PPMcore;
 using PPMObjects;
 
 namespace ZentaNia.Display

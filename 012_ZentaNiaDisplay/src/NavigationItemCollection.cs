@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 
 using ZentaNia.Model;
-using ZentaNia.Core.Resources;
 
 using ZentaNia.Core;
 using ZentaNia.Core.Weak;

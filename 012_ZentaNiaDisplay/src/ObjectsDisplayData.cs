@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Xml.Linq;
 
 using ZentaNia.Core;
+using Weak = ZentaNia.Core.Weak;
 using System.Xml;
 
 using System.IO;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using ZentaNia.Model;
-using ZentaNia.Core.Resources;
 using ZentaNia.Core;
 using ZentaNia.Core.Weak;
 using PPMObjects;

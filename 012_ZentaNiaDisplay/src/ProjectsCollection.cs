@@ -6,7 +6,6 @@ using ZentaNia.Model;
 using ZentaNia.Core;
 using ZentaNia.Core.Weak;
 using System.Collections.ObjectModel;
-using PPMcore;
 
 namespace ZentaNia.Display
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using ZentaNia.Core;
 using ZentaNia.Core.Weak;
 using ZentaNia.Model;
-using ZentaNia.Model.Provider;
 using ZentaNia.Elements;
 
 namespace ZentaNia.Display

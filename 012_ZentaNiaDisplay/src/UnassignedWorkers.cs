@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.ObjectModel;
 
 using ZentaNia.Model;
-using ZentaNia.Core.Resources;
 using ZentaNia.Core;
 using ZentaNia.Core.Weak;
 using System.Windows.Threading;
@@ -66,7 +65,7 @@ namespace ZentaNia.Display
             var wkrs = _allWorkers.Except(tsks).ToList();
             // Keeps existing items that still match a worker, adds new ones and drops the rest, so
             // unchanged items survive the rebuild.
-            Utility.ApplyCollectionChanges(() => Collection, wkrs, (x, y) => x.Data.IsEquals(y), x => new EmployeeNavigationItem(x)
+            Utility.ApplyCollectionChanges(() => Collection, wkrs, (x, y) => x.Data.IsEquals(y), x => new EmployeeNavigationItem(x, null)
             {
                 HasEye = false,
             });

@@ -7,6 +7,7 @@ using System.Windows.Data;
 using System.Windows.Media.Effects;
 using ZentaNia.Calculation;
 using ZentaNia.Core;
+using ZentaNia.Display;
 using ZentaNia.Format;
 using ZentaNia.Model;
 
