@@ -6,7 +6,6 @@ using ZentaNia.Elements;
 
 namespace ZentaNia
 {
-  using Skins;
 
   public partial class WelcomeControl : UserControl
   {

@@ -43,6 +43,8 @@ namespace ZentaNia.Display
 		/// <summary>
 		/// Для человека назначены работы
 		/// </summary>
-		EmployeeToWork
+		EmployeeToWork,
+		WORK_TO_EMPLOYEE = WorkToEmployee,
+		EMPLOYEE_TO_WORK = EmployeeToWork
 	}
 }

@@ -1,8 +1,6 @@
 using System.Windows.Controls;
 using System.Windows;
 using ZentaNia.Elements;
-using ZentaNia.Core.SS;
-using ZentaNia.Core.SS.Streams;
 
 namespace ZentaNia.Debug
 {

@@ -154,9 +154,9 @@ namespace ZentaNia.Diagrams
         /// </summary>
         private static Double GetMultiplySmoothK(Int32 smoothing, WorkingCalendar calendar)
         {
-            // The working-days value is turned into text and split on whitespace. The number of
-            // parts is taken as the count of working days.
-            int activeDaysInWeek = calendar.WorkingDays.ToString().Split().Length;
+            // The count of the week's days set in the working days (their name can't be counted:
+            // Monday to Friday is named "Default").
+            int activeDaysInWeek = Enumerable.Range(0, 7).Count(d => (calendar.WorkingDays & (PPMObjects.WeekDays)(1 << d)) != 0);
             double k = 1;
             if (smoothing > 0 && activeDaysInWeek > 0) {
                 k = (double) 7/activeDaysInWeek;
@@ -422,7 +422,7 @@ namespace ZentaNia.Diagrams
             // Only X positions holding more than one point are flattened, which are the joins
             // between adjacent day steps. Any group that touches zero is left as a sharp edge, so
             // the area still starts and ends on the baseline.
-            foreach (var pg in PurePoints.Select((p, i) => new cc<Point, Int32>(p, i)).ToLookup(x => x.Point.X).Where(g => g.Count() > 1 && !g.Any(x => x.Point.Y == 0))) {
+            foreach (var pg in PurePoints.Select((p, i) => new { Point = p, Index = i }).ToLookup(x => x.Point.X).Where(g => g.Count() > 1 && !g.Any(x => x.Point.Y == 0))) {
 
                 Double prevLevel = 0;
                 if (PrevPoints != null) {

@@ -117,4 +117,91 @@ namespace ZentaNia.Diagrams
 		#endregion
 	}
 
+	/// <summary>
+	/// Canvas.Left of a shape starting on a day: (left date, first day, day width).
+	/// </summary>
+	[AutoCreateSingleton]
+	internal class PoligonOffsetConverter : IMultiValueConverter
+	{
+		public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+		{
+			return (double)values[2] * ((DateTime)values[1] - (DateTime)values[0]).TotalDays;
+		}
+
+		public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+		{
+			throw new NotSupportedException();
+		}
+	}
+
+	/// <summary>
+	/// Width of a days range: (range, day width).
+	/// </summary>
+	[AutoCreateSingleton]
+	internal class PoligonWidthConverter : IMultiValueConverter
+	{
+		public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+		{
+			return (double)values[1] * ((Calculation.DaysRange)values[0]).Length;
+		}
+
+		public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+		{
+			throw new NotSupportedException();
+		}
+	}
+
+	/// <summary>
+	/// Distance from the holder's top to a value: (scale maximum shown at the full holder height,
+	/// value, holder height).
+	/// </summary>
+	[AutoCreateSingleton]
+	internal class PolygonTopConverter : IMultiValueConverter
+	{
+		public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+		{
+			double bottomLine = System.Convert.ToDouble(values[0]);
+			return bottomLine == 0 ? 0.0 : System.Convert.ToDouble(values[2]) * (bottomLine - System.Convert.ToDouble(values[1])) / bottomLine;
+		}
+
+		public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+		{
+			throw new NotSupportedException();
+		}
+	}
+
+	/// <summary>
+	/// Height of a value on the holder's scale: (scale maximum, value, holder height).
+	/// </summary>
+	[AutoCreateSingleton]
+	internal class PolygonHeightConverter : IMultiValueConverter
+	{
+		public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+		{
+			double bottomLine = System.Convert.ToDouble(values[0]);
+			return bottomLine == 0 ? 0.0 : System.Convert.ToDouble(values[2]) * System.Convert.ToDouble(values[1]) / bottomLine;
+		}
+
+		public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+		{
+			throw new NotSupportedException();
+		}
+	}
+
+	/// <summary>
+	/// Outline of an entry: (selected flag, entry color); black for a selected entry.
+	/// </summary>
+	[AutoCreateSingleton]
+	internal class EntryStrokeConverter : IMultiValueConverter
+	{
+		public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+		{
+			return new SolidColorBrush((bool)values[0] ? Colors.Black : ((Color)values[1]).ToDark(0.4));
+		}
+
+		public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+		{
+			throw new NotSupportedException();
+		}
+	}
 }

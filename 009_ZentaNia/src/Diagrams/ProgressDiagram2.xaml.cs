@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using ZentaNia.Controls.Visuals;
 using ZentaNia.Core;
 using ZentaNia.Display;
 using ZentaNia.Model;

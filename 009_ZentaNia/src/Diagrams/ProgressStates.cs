@@ -1,5 +1,4 @@
 using ZentaNia.Core;
-using ZentaNia.Core.MC;
 using System.Windows.Controls;
 using System.Windows;
 

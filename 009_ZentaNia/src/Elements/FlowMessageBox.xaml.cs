@@ -7,7 +7,6 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using ZentaNia;
 using ZentaNia.Core;
-using ZentaNia.Resources.Theming;
 
 namespace ZentaNia.Elements
 {

@@ -1,6 +1,3 @@
-using ZentaNia.Core.SS;
-using ZentaNia.Core.SS.Streams;
-using ZentaNia.Core.MC;
 using ZentaNia.Bridge;
 using ZentaNia.Core;
 using System.Windows;

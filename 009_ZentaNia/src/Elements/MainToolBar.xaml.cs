@@ -1,8 +1,3 @@
-using ZentaNia.Controls.Commands;
-using ZentaNia.Data.Classes;
-using ZentaNia.Global.Classes;
-using ZentaNia.View;
-using ZentaNia.View.Windows;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

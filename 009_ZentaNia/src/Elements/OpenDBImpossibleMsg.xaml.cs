@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using ZentaNia.Core;
 using ZentaNia.Display;
-using ZentaNia.Documents;
 using ZentaNia.Elements;
 
 namespace ZentaNia.Elements

@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using ZentaNia.Calculation;
 using ZentaNia.Core;
-using ZentaNia.LocalizableResources;
 using ZentaNia.Model;
 using ZentaNia.Properties;
 using ZentaNia.Storage;

@@ -3,10 +3,7 @@ using ZentaNia.Elements;
 using System.Windows;
 using ZentaNia.Core;
 using System.Windows.Documents;
-using ZentaNia.Core.Xml;
-using ZentaNia.Core.Net;
 using System.Windows.Controls;
-using ZentaNia.Core.SS;
 using ZentaNia.Properties;
 
 namespace ZentaNia.Elements

@@ -311,6 +311,19 @@ namespace ZentaNia.Elements
             }
         }
 
+        /// <summary>
+        /// Takes the keyboard focus off the box once the current input is handled, so the box
+        /// shows the value a spin button has just set.
+        /// </summary>
+        public void DelayDropFocus()
+        {
+            Dispatcher.Delay(() =>
+            {
+                if (TextBox1.IsKeyboardFocusWithin)
+                    System.Windows.Input.Keyboard.ClearFocus();
+            });
+        }
+
         public void UpdateValidatorMinMax()
         {
             BindingExpression be = TextBox1.GetBindingExpression(TextBox.TextProperty);

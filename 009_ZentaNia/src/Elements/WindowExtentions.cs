@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using ZentaNia.Core;
-using ZentaNia.Elements.Controls;
 using System.Windows.Documents;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;

@@ -13,22 +13,16 @@ using ZentaNia.Core.Presentation;
 using ZentaNia.Import;
 using ZentaNia.Calculation;
 using Lic.Core.Client;
-using ZentaNia.Display.Elements;
 using ZentaNia.Properties;
 using System.Windows.Input;
 using System.Windows.Threading;
-using ZentaNia.Elements.Reporter;
 using ZentaNia.Format;
 using System.Windows.Controls.Primitives;
 using ZentaNia.Model;
 using System.Windows.Media.Animation;
 using ZentaNia.Views;
-using ZentaNia.Core.Database;
-using ZentaNia.Core.Elements;
 using PPMObjects;
 using System.Windows.Automation.Peers;
-using ZentaNia.Import.Dialog;
-using PPMProtocol;
 using ok=ZentaNia.Core;
 
 namespace ZentaNia.Pages

@@ -1,9 +1,7 @@
 namespace ZentaNia.Pages
 {
     using ZentaNia.Elements;
-    using ZentaNia.Data;
     using ZentaNia.Calculation;
-    using ZentaNia.Tools;
     using ZentaNia.Core;
     using System.Windows;
     using System.Windows.Controls;

@@ -2,10 +2,8 @@ using ZentaNia.Core;
 using Microsoft.Win32;
 using ZentaNia.Elements;
 using ZentaNia.Controls;
-using ZentaNia.Resources;
 using System.Runtime.Serialization.Json;
 using ZentaNia.Storage;
-using ZentaNia.Core.MC;
 using System.Xml.Serialization;
 using System.Windows;
 

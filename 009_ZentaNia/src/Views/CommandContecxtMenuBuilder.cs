@@ -4,7 +4,6 @@ using System.Linq;
 using ZentaNia.Core;
 using ZentaNia.Display;
 using ZentaNia.Elements;
-using ZentaNia.Elements.Menus;
 using ZentaNia.Model;
 using System.Windows.Controls;
 using PPMObjects;

@@ -10,6 +10,7 @@ using ZentaNia.Core;
 using ZentaNia.Display;
 using ZentaNia.Format;
 using ZentaNia.Model;
+using PPMObjects;
 
 namespace ZentaNia.Views
 {

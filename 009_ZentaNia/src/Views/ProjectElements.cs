@@ -8,7 +8,6 @@ using System.Windows.Media;
 using ZentaNia.Core;
 using ZentaNia.Display;
 using ZentaNia.Elements;
-using ZentaNia.Elements.Menus;
 using ZentaNia.Model;
 
 namespace ZentaNia.Views

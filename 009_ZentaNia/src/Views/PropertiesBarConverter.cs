@@ -1,6 +1,7 @@
 using ZentaNia.Bind;
 using ZentaNia.Calculation;
 using ZentaNia.Core;
+using Weak = ZentaNia.Core.Weak;
 using ZentaNia.Display;
 using ZentaNia.Model;
 using System;

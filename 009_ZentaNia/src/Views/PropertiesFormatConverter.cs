@@ -28,7 +28,7 @@ namespace ZentaNia.Views
 
 		public string FormatWorkAmount(WorkAmount CompletedWork, WorkAmount TotalWork, AmountType calcMode, FormatNumberStringConverter numberHoursConverter, FormatNumberStringConverter numberTasksConverter)
 		{
-			int percent = CompletedWork.PercentOf(TotalWork, calcMode);
+			int percent = (int)CompletedWork.PercentOf(TotalWork, calcMode);
 			// The string table marks the number slot with "%%"; it is turned into "{0}" for
 			// string.Format, while the other slots keep their own placeholders.
 			string format = (calcMode == AmountType.Hours ? StringTable.WorkAmountHoursFormat : StringTable.WorkAmountTasksFormat).Replace("%%","{0}");

@@ -58,4 +58,22 @@ namespace ZentaNia.Views
             return ConvertRoutine(value, targetType);
         }
     }
+
+    /// <summary>
+    /// The icon the shell shows for a file, as an image; null when the file has none.
+    /// </summary>
+    public class FileIconExtractConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            using (var icon = System.Drawing.Icon.ExtractAssociatedIcon((string)value))
+                return icon == null ? null : System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(icon.Handle,
+                    System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
 }

@@ -8,7 +8,6 @@ using Microsoft.Win32;
 using System.Collections.ObjectModel;
 
 using ZentaNia.Display;
-using SettingsLibrary = ZentaNia.Storage.SettingsLibrary;
 using PPMObjects;
 
 namespace ZentaNia.Views

@@ -21,7 +21,7 @@ namespace ZentaNia.Calculation
     /// Copies the data onto newRange, filling days outside the current range with fillWith;
     /// newRange must not be empty.
     /// </summary>
-    public DataOnRange<T> ReposTo(DaysRange newRange, T fillWith) {
+    public DataOnRange<T> ReposTo(DaysRange newRange, T fillWith = default(T)) {
       Contract.IsTrue(newRange.Length != 0);
       DaysRange planRange = DaysRange.Intersect(Range, newRange);
       if (planRange.Length == 0)

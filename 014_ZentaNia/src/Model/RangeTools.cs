@@ -71,5 +71,14 @@ namespace ZentaNia.Model
                 return range.First;
             return days[Math.Min(days.Length, Math.Max(1, Numbers.Roundup(ratio * days.Length))) - 1];
         }
+
+        /// <summary>
+        /// DiagramDataItem.GetForecastDate with the working days of a calendar, as the problem
+        /// finder counts them.
+        /// </summary>
+        public static DateTime? GetForecastDate(this DiagramDataItem item, double minComplete, DateTime reportDate, WorkingCalendar calendar, AmountType calcMode)
+        {
+            return item.GetForecastDate(minComplete, reportDate, calcMode, r => r.WorkDaysCount(calendar), (dt, days) => calendar.SkipWorkDaysFrom(dt, days));
+        }
     }
 }
