@@ -142,6 +142,9 @@ namespace ZentaNia.Diagrams
 	{
 		public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
 		{
+			// A binding not resolved yet (WorkloadDiagram2's row before it joins the diagram) gives no width.
+			if (!(values[0] is Calculation.DaysRange) || !(values[1] is double))
+				return System.Windows.DependencyProperty.UnsetValue;
 			return (double)values[1] * ((Calculation.DaysRange)values[0]).Length;
 		}
 

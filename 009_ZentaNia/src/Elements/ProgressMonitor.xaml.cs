@@ -12,7 +12,8 @@ namespace ZentaNia.Elements
     {
         string _subTitle = string.Empty;
         double _value, _minimum, _maximum = 100;
-        bool _isCancelVisible;
+        // Cancel is offered unless the action hides it (LongAction.IsCancelButtonVisible).
+        bool _isCancelVisible = true;
         volatile bool _isCanceled;
 
         public ProgressMonitor()
