@@ -174,9 +174,10 @@ namespace ZentaNia.Views
 
 		private void diagramView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
-			// DataContext must be an ObjectsDisplayData. ScaleIndex is bound two-way to each new
-			// context.
+			// DataContext must be an ObjectsDisplayData. ScaleIndex and DiagramType are bound two-way
+			// to each new context.
 			SetBinding(ScaleIndexProperty, new Binding("ScaleIndex") {Source = this.DataSource, Mode = BindingMode.TwoWay});
+			SetBinding(DiagramTypeProperty, new Binding("DiagramType") {Source = this.DataSource, Mode = BindingMode.TwoWay});
 			UpdateDTypesButtons();
 		}
 

@@ -112,6 +112,8 @@ namespace ZentaNia.Views
                 var t_left = (range.First - leftDate).TotalDays;
                 uiElement.SetBinding(Canvas.LeftProperty, CreateBinding<ProblemZoneConverter>(this, "Multiply", t_left.AsBinding(), userControl.AsBindingTo("DayWidth")));
                 result.Children.Add(uiElement);
+                // Each band shows the problems of the day under the mouse.
+                userControl.AdviseMouseEvents(uiElement);
             }
             return result;
         }
