@@ -56,6 +56,13 @@ namespace ZentaNia.Views
 	{
 		#region Sort
 
+		// Вехи проекта (паспорт проекта); у ещё не сохранённого проекта их нет
+		public Core.IReadOnlyCollection<MilestoneDiagram> GetMilestones(Project project)
+		{
+			var data = project == null ? null : project.Model.EmploymentsData.GetProjectData(project);
+			return data == null ? null : data.Milestones;
+		}
+
 		// Сформировать отсортированную коллекцию объектов MilestoneDiagram
 		public AutoCollection<MilestoneDiagram> SortMilestones(Core.IReadOnlyCollection<MilestoneDiagram> milestones)
 		{
