@@ -73,6 +73,7 @@ namespace ZentaNia.Elements
                 .AddHotKey(Key.Back, ModifierKeys.Alt | ModifierKeys.Shift);
             Get(Commands.Names.Change).AddHotKey(Key.F4);
             Get(Commands.Names.Options).AddHotKey(Key.F10);
+            Get(Commands.Names.Print).AddHotKey(Key.P, ModifierKeys.Control);
         }
 
         // Создает команду по ее типу
