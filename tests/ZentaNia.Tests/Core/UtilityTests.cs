@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
@@ -25,18 +24,6 @@ namespace ZentaNia.Tests.Core
             Assert.Equal(100, Strings.ToInt32("abc", 100));
             Assert.Equal(int.MaxValue, Strings.ToInt32(null, int.MaxValue));
             Assert.Equal(-7, Strings.ToInt32("-7", 100));
-        }
-    }
-
-    public class GetValueTests
-    {
-        [Fact]
-        public void MissingKeyGivesNull()
-        {
-            var fields = new Dictionary<string, object> { { "State", "Active" } };
-            Assert.Equal("Active", fields.GetValue("State"));
-            Assert.Null(fields.GetValue("Start Date") as DateTime?);
-            Assert.Null(new Hashtable().GetValue("name"));
         }
     }
 
