@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using ExternalProjectImporter;
+using ZentaNia.Calculation;
 using MsProjectServer2007Import.ProjectService;
 
 namespace MsProjectServer2007Import
@@ -139,20 +140,11 @@ namespace MsProjectServer2007Import
         private static PlanItemTypePeriod[] GetTaskPeriods(ServerProjectHelper helper, ProjectDataSet.TaskRow task)
         {
             var ranges = helper.Assignments.Where(a => a.TASK_UID == task.TASK_UID && !a.IsASSN_WORKNull() && a.ASSN_WORK != 0)
-                .Select(a => new PlanItemTypePeriod { start = a.ASSN_START_DATE.Date, finish = a.ASSN_FINISH_DATE.Date })
-                .OrderBy(x => x.start).ToList();
+                .Select(a => new DaysRange(a.ASSN_START_DATE.Date, a.ASSN_FINISH_DATE.Date)).ToList();
             if (ranges.Count == 0)
                 return new[] { new PlanItemTypePeriod { start = task.TASK_START_DATE.Date, finish = task.TASK_FINISH_DATE.Date } };
-            var periods = new List<PlanItemTypePeriod> { ranges[0] };
-            foreach (var range in ranges.Skip(1))
-            {
-                var last = periods[periods.Count - 1];
-                if (range.start <= last.finish.AddDays(1))
-                    last.finish = range.finish > last.finish ? range.finish : last.finish;
-                else
-                    periods.Add(range);
-            }
-            return periods.ToArray();
+            return DaysRange.Merge(ranges).Select(part => new PlanItemTypePeriod { start = part.First, finish = part.Last })
+                .OrderBy(x => x.start).ToArray();
         }
 
         public void Dispose()

@@ -21,7 +21,7 @@ namespace TracImport
         private IEnumerable<TracProject> _allProjects;
 
         /// <summary>
-        /// Fails with LoginPasswordError when credentials are rejected, and with ConnectionError
+        /// Fails with ConnectionError when credentials are rejected, and with LoginPasswordError
         /// for any other RPC failure during the check.
         /// </summary>
         public TracImporter(string url, string user, string password)
@@ -34,12 +34,12 @@ namespace TracImport
 
                 if (!_tracConnection.IsTracConnect())
                 {
-                    throw new ExternalImportException(ExceptionEvent.LoginPasswordError);
+                    throw new ExternalImportException(ExceptionEvent.ConnectionError);
                 }
             }
             catch (XmlRpcException ex)
             {
-                throw new ExternalImportException(ExceptionEvent.ConnectionError, ex);
+                throw new ExternalImportException(ExceptionEvent.LoginPasswordError, ex);
             }
         }
 

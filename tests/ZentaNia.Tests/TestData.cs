@@ -17,6 +17,16 @@ namespace ZentaNia.Tests
         public static string Path(string relative) =>
             System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", relative);
 
+        /// <summary>A TCP port on 127.0.0.1 that nothing listens on now.</summary>
+        public static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
         /// <summary>A new empty folder under the system's temp folder.</summary>
         public static string NewTempFolder()
         {

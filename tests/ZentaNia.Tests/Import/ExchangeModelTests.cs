@@ -100,15 +100,6 @@ namespace ZentaNia.Tests.Import
             Assert.Null(XmlConverter.Date2String((DateTime?)null));
         }
 
-        private static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            var port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         private static WebException Fail(string url, int timeout = 100000)
         {
             var request = (HttpWebRequest)WebRequest.Create(url);
@@ -119,7 +110,7 @@ namespace ZentaNia.Tests.Import
         [Fact]
         public void FromWebExceptionMapsTimeoutRefusalAndDenial()
         {
-            var port = FreePort();
+            var port = TestData.FreePort();
             Assert.Equal(ExceptionEvent.ServerUnavailableNow,
                 ExceptionHelper.FromWebException(Fail("http://127.0.0.1:" + port + "/")).Event);
 

@@ -16,10 +16,7 @@ namespace ZentaNia.Tests.Import
 
         private static void WithServer(Action<string> test)
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = TestData.FreePort();
             using (var server = new ImportServer.Server(TestData.Path("jira"), port))
             {
                 server.Start();

@@ -17,10 +17,7 @@ namespace ZentaNia.Tests.Import
 
         public ProjectServerImportTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = TestData.FreePort();
             _server = new ImportServer.Server(TestData.Path("projectserver"), port);
             _server.Start();
             _url = "http://127.0.0.1:" + port + "/pwa/";

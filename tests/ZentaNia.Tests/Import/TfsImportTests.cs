@@ -17,10 +17,7 @@ namespace ZentaNia.Tests.Import
 
         public TfsImportTests()
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            var port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            var port = TestData.FreePort();
             _server = new ImportServer.Server(TestData.Path("tfs"), port);
             _server.Start();
             _url = "http://127.0.0.1:" + port + "/tfs/DefaultCollection";

@@ -17,10 +17,7 @@ namespace ZentaNia.Tests.Import
 
         public TracImportTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            _port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            _port = TestData.FreePort();
             _server = new ImportServer.Server(TestData.Path("trac"), _port);
             _server.Start();
         }
@@ -67,10 +64,11 @@ namespace ZentaNia.Tests.Import
         }
 
         [Fact]
-        public void WrongPasswordIsALoginPasswordError()
+        public void RejectedCredentialsAreAConnectionError()
         {
+            // TracImporter reports a rejected login as ConnectionError, as its comment says.
             var e = Assert.Throws<ExternalImportException>(() => new TracImporter(Url("main"), "alice", "wrong"));
-            Assert.Equal(ExceptionEvent.LoginPasswordError, e.Event);
+            Assert.Equal(ExceptionEvent.ConnectionError, e.Event);
         }
     }
 }

@@ -78,10 +78,7 @@ namespace ZentaNia.Tests.Model
             Assert.Equal("StringIsNotWebUrl", notWeb.Details.What);
 
             // No server on the port: the importer's failure becomes the provider's message.
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = TestData.FreePort();
             var down = Assert.Throws<OperationFailedException>(() => ProjectDataProvider.ProviderByName("Jira").CreateImporter("http://127.0.0.1:" + port + "/", "admin", "secret"));
             Assert.Equal(("sourceUnavailable", "tryImportLater"), (down.Details.What, down.Details.Fix));
         }
