@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
 
 namespace ZentaNia.Core
@@ -64,7 +65,9 @@ namespace ZentaNia.Core
                 var value = o.GetType().GetProperty(name).GetValue(o, null);
                 if (value == null)
                     continue;
+                // An enum value is written under its first declared name, whatever aliases follow it.
                 var text = value is double ? ((double)value).ToString("R", CultureInfo.InvariantCulture)
+                    : value is Enum ? value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).First(f => Equals(f.GetValue(null), value)).Name
                     : TypeDescriptor.GetConverter(value.GetType()).ConvertToInvariantString(value);
                 root.Add(new XElement(name, text));
             }

@@ -56,16 +56,6 @@ namespace ZentaNia.Core.Presentation
             element.Dispatcher.Invoke(DispatcherPriority.Render, new Action(() => { }));
         }
 
-        /// <summary>Takes the keyboard focus away from the element later, if it still has it.</summary>
-        public static void DelayDropFocus(this UIElement element)
-        {
-            element.Dispatcher.Delay(() =>
-            {
-                if (element.IsKeyboardFocusWithin)
-                    Keyboard.ClearFocus();
-            });
-        }
-
         /// <summary>The descendant with that name, or null while it is not built.</summary>
         public static object FindChildByName(this FrameworkElement element, string name)
         {
