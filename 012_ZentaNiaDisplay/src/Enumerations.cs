@@ -25,9 +25,6 @@ namespace ZentaNia.Display
 		[AddString("Трудоёмкость", true)]
 		Workload,
 
-		// Alt+1 and Alt+3 name the cost (pie tooltips) and workload (band) diagrams so.
-		Pie = Cost,
-		Band = Workload,
 		Planning,
 		WorkingTime
 	}

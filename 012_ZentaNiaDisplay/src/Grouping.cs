@@ -1,6 +1,5 @@
 namespace ZentaNia.Display {
    using System;
-	using System.Collections.Generic;
 	using System.Collections.ObjectModel;
 	using System.Linq;
 	using System.Windows;
@@ -25,7 +24,7 @@ namespace ZentaNia.Display {
 		:   NotifyPropertyChanged {
 		ObservableCollection<GroupingType> _groupingTypes;
 		AutoCollection<Project> _stdProjects;
-		Core.IReadOnlyCollection<Employment> _unassignedEmployments;
+		IReadOnlyCollection<Employment> _unassignedEmployments;
 
 		/// <summary>
 		/// Grouping constructor
@@ -42,7 +41,7 @@ namespace ZentaNia.Display {
 		/// <summary>
 		/// Gets the list of available groupings with automatic updating processor.
 		/// </summary>
-		public IEnumerable<GroupingType> Groups {
+		public System.Collections.Generic.IEnumerable<GroupingType> Groups {
 			get {
 				// The groups are created on first access and then reused.
 				return _groupingTypes ?? (_groupingTypes = CreateGroups());
@@ -52,7 +51,7 @@ namespace ZentaNia.Display {
 		/// <summary>
 		/// Gets all projects that are of standard schedule type with automatic updating processor.
 		/// </summary>
-		public Core.IReadOnlyCollection<Project> StandardProjects {
+		public IReadOnlyCollection<Project> StandardProjects {
 			get {
 				// Only projects of standard work mode are shown, because this list is used by the
 				// milestones grouping.
@@ -71,7 +70,7 @@ namespace ZentaNia.Display {
 		/// only employments with active project are visible. Employments 
 		/// are automatically updated when a project state is changed.
 		/// </remarks>
-		public Core.IReadOnlyCollection<Employment> UnassignedEmployments {
+		public IReadOnlyCollection<Employment> UnassignedEmployments {
 			get {
 				return _unassignedEmployments ??
 					(_unassignedEmployments = Model.EmploymentsData.All
@@ -88,7 +87,7 @@ namespace ZentaNia.Display {
 		/// <summary>
 		/// Gets all incomplete unnassigned employments.
 		/// </summary>
-		public Core.IReadOnlyCollection<Employment> IncompleteUnassignedEmployments {
+		public IReadOnlyCollection<Employment> IncompleteUnassignedEmployments {
 			get {
 				// This builds a new filtered view on every call; the result is not cached like the
 				// other properties.
@@ -117,10 +116,10 @@ namespace ZentaNia.Display {
 		/// <summary>
 		/// A group with skills.
 		/// </summary>
-		Core.IReadOnlyCollection<NavigationItem> GetSkillsWorkers() {
+		IReadOnlyCollection<NavigationItem> GetSkillsWorkers() {
 			// Each skill becomes a group holding the employees with that skill; the no-skill group
 			// is added after them, and everything is merged and sorted by name.
-			var groups = new WeakObservableCollection<Core.IReadOnlyCollection<NavigationItem>>() {
+			var groups = new WeakObservableCollection<IReadOnlyCollection<NavigationItem>>() {
 				Model.Classifiers.Skills.ToReadOnly()
 					.Convert(skill =>
 						NavigationGroupItem.SkillGroup(
@@ -146,10 +145,10 @@ namespace ZentaNia.Display {
 				.UpdateOn(item => item.Triggers["Name"]);
 		}
 
-		Core.IReadOnlyCollection<NavigationItem> GetWorkersProjects() {
+		IReadOnlyCollection<NavigationItem> GetWorkersProjects() {
 			// Each employee gets a group with their projects, followed by the nobody projects
 			// group.
-			var groups = new WeakObservableCollection<Core.IReadOnlyCollection<NavigationItem>>() {
+			var groups = new WeakObservableCollection<IReadOnlyCollection<NavigationItem>>() {
 				ModelView.Employees.Convert(w => EmployeeNavigationItem.WorkerWithProjects(w, ModelView.ProjectsOf(w), GetDiagramBuilderSource()), false),
 									new ProjectsOfNobody(UnassignedEmployments)
 			};
@@ -161,7 +160,7 @@ namespace ZentaNia.Display {
 				.UpdateOn(n => n.Triggers["Name"]);
 		}
 
-		Core.IReadOnlyCollection<NavigationItem> GetProjectsEmployees() {
+		IReadOnlyCollection<NavigationItem> GetProjectsEmployees() {
 			// This provider adds a group of employees not assigned to any project to the project
 			// list.
 			var provider = new[] {
@@ -209,7 +208,7 @@ namespace ZentaNia.Display {
 				.UpdateOn(i1 => i1.Triggers["Priority"]);
 		}
 
-		Core.IReadOnlyCollection<NavigationItem> GetProjectsMilestones() {
+		IReadOnlyCollection<NavigationItem> GetProjectsMilestones() {
 			return StandardProjects
 				.Convert(p => ProjectNavigationItem.ProjectWithMilestones(p, GetDiagramBuilderSource()), false)
 				.ToAutoProcessed()
@@ -223,7 +222,7 @@ namespace ZentaNia.Display {
 		/// The image is looked up as a brush resource named "Image" followed by the group name; if
 		/// no application is running or no such brush exists, the grouping has no image.
 		/// </summary>
-		GroupingType CreateOneGroupingType(Model.StringResource groupName, Func<Core.IReadOnlyCollection<NavigationItem>> itemsProvider, KeyHandlerAttribute hotKey) {
+		GroupingType CreateOneGroupingType(Model.StringResource groupName, Func<IReadOnlyCollection<NavigationItem>> itemsProvider, KeyHandlerAttribute hotKey) {
 			var groupType = new GroupingType(
 				RStrings.GetString(groupName),
 				groupName.ToString(),
@@ -261,9 +260,9 @@ namespace ZentaNia.Display {
 		/// </summary>
 		class NoSkillItemGroup
 			:   ProtectedCollection<NavigationItem> {
-			Core.IReadOnlyCollection<Worker> _workerNoSkill;
-			Core.IReadOnlyCollection<Employment> _unassignedEmployments;
-			Core.IReadOnlyCollection<NavigationItem> _items;
+			IReadOnlyCollection<Worker> _workerNoSkill;
+			IReadOnlyCollection<Employment> _unassignedEmployments;
+			IReadOnlyCollection<NavigationItem> _items;
 			EventReceiver _updateMe;
 			WeakFunction<NavigationItem.DiagramBuilderMethod> _builder;
 			Counters _colorCounter;
@@ -271,16 +270,16 @@ namespace ZentaNia.Display {
 			/// <summary>
 			/// This is what we navigate.
 			/// </summary>
-			Core.IReadOnlyCollection<NavigationItem> NavigateItems {
+			IReadOnlyCollection<NavigationItem> NavigateItems {
 				get {
 					return _items ?? (_items = CreateChildren());
 				}
 			}
 
-			Core.IReadOnlyCollection<NavigationItem> CreateChildren() {
+			IReadOnlyCollection<NavigationItem> CreateChildren() {
 				// The employees without skills come first, followed by the group of unassigned
 				// employments.
-				var groupList = new WeakObservableCollection<Core.IReadOnlyCollection<NavigationItem>> {
+				var groupList = new WeakObservableCollection<IReadOnlyCollection<NavigationItem>> {
 				_workerNoSkill
 					.Convert( w => new EmployeeNavigationItem(w, _builder) as NavigationItem, false)
 					.ToAutoProcessed()
@@ -307,7 +306,7 @@ namespace ZentaNia.Display {
 			/// <param name="db">
 			/// A Diagram builder function. 
 			/// </param>
-			public NoSkillItemGroup(Core.IReadOnlyCollection<Worker> visibleWorkers, Core.IReadOnlyCollection<Employment> unassignedEmployments, Counters colorCounter, WeakFunction<NavigationItem.DiagramBuilderMethod> db) {
+			public NoSkillItemGroup(IReadOnlyCollection<Worker> visibleWorkers, IReadOnlyCollection<Employment> unassignedEmployments, Counters colorCounter, WeakFunction<NavigationItem.DiagramBuilderMethod> db) {
 				Contract.IsNotNull(visibleWorkers);
 				Contract.IsNotNull(unassignedEmployments);
 				Contract.IsNotNull(db);
@@ -363,8 +362,8 @@ namespace ZentaNia.Display {
 		class ProjectsOfNobody
 			 :  ProtectedCollection<NavigationItem>,
 				INavigationNodeVisitor {
-			Core.IReadOnlyCollection<Employment> _unassignedEmployments;
-			Core.IReadOnlyCollection<Project> _unassignedProjects;
+			IReadOnlyCollection<Employment> _unassignedEmployments;
+			IReadOnlyCollection<Project> _unassignedProjects;
 			bool _updating;
 			WeakEvent _trigger;
 
@@ -372,7 +371,7 @@ namespace ZentaNia.Display {
 				return src.Accept(this) as DiagramDataItem;
 			}
 
-			public ProjectsOfNobody(Core.IReadOnlyCollection<Employment> unassignedEmployments) {
+			public ProjectsOfNobody(IReadOnlyCollection<Employment> unassignedEmployments) {
 				Contract.AllIsNotNull(unassignedEmployments);
 				_unassignedEmployments = unassignedEmployments;
 				_trigger = new WeakEvent(this);
@@ -473,11 +472,11 @@ namespace ZentaNia.Display {
 		class NobodyInProject
 			 :  ProtectedCollection<NavigationItem> {
 			NavigationItem.DiagramBuilderMethod _builderMethod;
-			Core.IReadOnlyCollection<Employment> _nobodyEmployments;
+			IReadOnlyCollection<Employment> _nobodyEmployments;
 			bool _isUpdating;
 
 
-			public NobodyInProject(Core.IReadOnlyCollection<Employment> unassignedEmployments, Project prj) {
+			public NobodyInProject(IReadOnlyCollection<Employment> unassignedEmployments, Project prj) {
 				Contract.AllIsNotNull(unassignedEmployments, prj);
 				_nobodyEmployments = unassignedEmployments
 					.ToAutoProcessed()
@@ -527,14 +526,14 @@ namespace ZentaNia.Display {
 		class NobodyInNoSkill
 			:   ProtectedCollection<NavigationItem> {
 			EventReceiver _updater;
-			Core.IReadOnlyCollection<Employment> _unassignedEmployments;
+			IReadOnlyCollection<Employment> _unassignedEmployments;
 			WeakEvent _trigger;
 
 			/// <summary>
 			/// NobodyInNoSkill constructor.
 			/// </summary>
 			/// <param name="unassignedEmployments">The collection with employments with nobody.</param>
-			public NobodyInNoSkill(Core.IReadOnlyCollection<Employment> unassignedEmployments) {
+			public NobodyInNoSkill(IReadOnlyCollection<Employment> unassignedEmployments) {
 				Contract.IsNotNull(unassignedEmployments);
 				_unassignedEmployments = unassignedEmployments;
 				_updater = new EventReceiver(Update);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using ZentaNia.Calculation;
@@ -47,7 +46,7 @@ namespace ZentaNia.Display
 				e => e.Employee != null);
 			// The cast picks the IReadOnlyCollection overload of ToIndex. Employments with a null
 			// Employee are filtered out first, because null cannot serve as an index key.
-			_employmentsByWorker = ((Core.IReadOnlyCollection<Employment>)employments).ToIndex(Model.Workers, e => e.Employee);
+			_employmentsByWorker = ((IReadOnlyCollection<Employment>)employments).ToIndex(Model.Workers, e => e.Employee);
 			// индекс трудозатрат по сотруднику
 			_employeeWorkload = Model.Workers.Convert(x => 
 				new EmployeeWorkload(x, WorkAmountExtensions.Sum) {Target = _employmentsByWorker[x]}, false).ToIndex(x=>x.Employee);
@@ -57,7 +56,7 @@ namespace ZentaNia.Display
 		/// Worker visibility is recomputed both when the toggle fires and when any worker's own
 		/// StatusTrigger fires.
 		/// </summary>
-		private void CreateEmployeeCollection(Core.IReadOnlyCollection<Worker> allworkers)
+		private void CreateEmployeeCollection(IReadOnlyCollection<Worker> allworkers)
 		{
 			_visibleWorkers = allworkers.ToAutoProcessed().FilteredBy(
 				w => IsShowInactiveEmployees || w.IsActive()).UpdateOn(IsShowInactiveEmployeesTrigger).
@@ -66,7 +65,7 @@ namespace ZentaNia.Display
 			RegisterChild(_visibleWorkers);
 		}
 
-		private void CreateProjectsCollection(Core.IReadOnlyCollection<Project> allprojects)
+		private void CreateProjectsCollection(IReadOnlyCollection<Project> allprojects)
 		{
 			_visibleProjects = allprojects.ToAutoProcessed().FilteredBy(
 				p => IsShowInactiveProjects || p.IsActive()).UpdateOn(IsShowInactiveProjectsTrigger).
@@ -78,7 +77,7 @@ namespace ZentaNia.Display
 		/// The filter reads e.Work.Project on every employment, so every employment here must have
 		/// a Work with a Project. Unlike the other views, this one is not registered as a child.
 		/// </summary>
-		private void CreateEmploymentsCollection(Core.IReadOnlyCollection<Employment> all)
+		private void CreateEmploymentsCollection(IReadOnlyCollection<Employment> all)
 		{
 			_visibleEmployments = all.ToAutoProcessed().FilteredBy(
 				e => IsShowInactiveProjects || e.Work.Project.IsActive()).UpdateOn(IsShowInactiveProjectsTrigger).
@@ -90,11 +89,11 @@ namespace ZentaNia.Display
 		/// stream. Relations without an employee are dropped, which lets the Relations property
 		/// promise that it holds no null references.
 		/// </summary>
-		private void CreateRelationsCollection(EmploymentsModel emps, Core.IReadOnlyCollection<Project> projects)
+		private void CreateRelationsCollection(EmploymentsModel emps, IReadOnlyCollection<Project> projects)
 		{
 			var pl = ProjectLeaderRelation.GetProjectLeadersCollection(projects);
 			var eprolst = emps.All.Convert(e => new ProjectEmployeeRelation(e.Employee, e.Work.Project), true);
-			var all = new WeakObservableCollection<Core.IReadOnlyCollection<ProjectEmployeeRelation>>() {eprolst, pl}.ToReadOnly();
+			var all = new WeakObservableCollection<IReadOnlyCollection<ProjectEmployeeRelation>>() {eprolst, pl}.ToReadOnly();
 
 			_visibleRelations = all.UnionAll(x => x).ToAutoProcessed().
 				FilteredBy(r=>r.Employee != null && IsRelationVisible(r.Employee, r.Project)).
@@ -118,10 +117,10 @@ namespace ZentaNia.Display
 		/// </summary>
 		public ProjectsDataModel Model { get; private set; }
 
-		private Core.IReadOnlyCollection<Project> _visibleProjects;
-		private Core.IReadOnlyCollection<Worker> _visibleWorkers;
-		private Core.IReadOnlyCollection<Employment> _visibleEmployments;
-		private Core.IReadOnlyCollection<ProjectEmployeeRelation> _visibleRelations;
+		private IReadOnlyCollection<Project> _visibleProjects;
+		private IReadOnlyCollection<Worker> _visibleWorkers;
+		private IReadOnlyCollection<Employment> _visibleEmployments;
+		private IReadOnlyCollection<ProjectEmployeeRelation> _visibleRelations;
 		
 		
 		private AutoIndex<Project, ProjectEmployeeRelation> _relationsByProject;
@@ -196,24 +195,24 @@ namespace ZentaNia.Display
 		/// <summary>
 		/// Возвращает список всех видимых сотрудников
 		/// </summary>
-		public Core.IReadOnlyCollection<Worker> Employees { get { return _visibleWorkers; } }
+		public IReadOnlyCollection<Worker> Employees { get { return _visibleWorkers; } }
 		
 		/// <summary>
 		/// Возвращает список всех видимых проектов
 		/// </summary>
-		public Core.IReadOnlyCollection<Project> Projects { get { return _visibleProjects; } }
+		public IReadOnlyCollection<Project> Projects { get { return _visibleProjects; } }
 		
 		/// <summary>
 		/// Возвращает список связей проектов и сотрудников. не содержит ссылок null
 		/// </summary>
-		public Core.IReadOnlyCollection<ProjectEmployeeRelation> Relations { get { return _visibleRelations; } }
+		public IReadOnlyCollection<ProjectEmployeeRelation> Relations { get { return _visibleRelations; } }
 
 		/// <summary>
 		/// Возвращает проекты, относящиеся к сотруднику, с учётом фильтров.
 		/// </summary>
 		/// <param name="w">Сотрудник, которого рассматривают</param>
 		/// <returns>Список проектов</returns>
-		public Core.IReadOnlyCollection<Project> ProjectsOf(Worker w)
+		public IReadOnlyCollection<Project> ProjectsOf(Worker w)
 		{
 			return _relationsByWorker[w].Convert(r => r.Project, true);
 		}
@@ -222,7 +221,7 @@ namespace ZentaNia.Display
 		/// </summary>
 		/// <param name="p">Проект, для которого ищутся сотрудники</param>
 		/// <returns>Список сотрудников</returns>
-		public Core.IReadOnlyCollection<Worker> EmployeesOf(Project p)
+		public IReadOnlyCollection<Worker> EmployeesOf(Project p)
 		{
 			return _relationsByProject[p].Convert(r => r.Employee, true);
 		}
@@ -231,7 +230,7 @@ namespace ZentaNia.Display
 		/// </summary>
 		/// <param name="w">Сотрудник, для которого ищутся занятости</param>
 		/// <returns>Список занятостей</returns>
-		public Core.IReadOnlyCollection<Employment> EmploymentsOf(Worker w)
+		public IReadOnlyCollection<Employment> EmploymentsOf(Worker w)
 		{
 			return _employmentsByWorker[w];
 		}

@@ -1305,7 +1305,7 @@ namespace ZentaNia.Pages
         [KeyHandler(Key.D1, ModifierKeys.Alt)]
         public void ShowPieDiagram()
         {
-            Odd.DiagramType = DiagramTypes.Pie;
+            Odd.DiagramType = DiagramTypes.Cost;
         }
         [KeyHandler(Key.D2, ModifierKeys.Alt)]
         public void ShowProgressDiagram()
@@ -1315,7 +1315,7 @@ namespace ZentaNia.Pages
         [KeyHandler(Key.D3, ModifierKeys.Alt)]
         public void ShowBandDiagram()
         {
-            Odd.DiagramType = DiagramTypes.Band;
+            Odd.DiagramType = DiagramTypes.Workload;
         }
 
         [KeyHandler(Key.Add)]

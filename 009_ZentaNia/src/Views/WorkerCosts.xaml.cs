@@ -31,7 +31,8 @@ namespace ZentaNia.Views
         /// </summary>
         public WorkerCost Entries
         {
-            // Bindings and SetValue skip this setter; OnEntriesChanged reads CurrentValue for them.
+            // Bindings and SetValue skip this setter. In those cases CurrentValue follows only
+            // collection changes.
             get { return (WorkerCost)GetValue(EntriesProperty); }
             set
             {
@@ -80,8 +81,6 @@ namespace ZentaNia.Views
             {
                 ((WorkerCost)e.NewValue).CollectionChanged += (d as WorkerCosts).WorkerCosts_CollectionChanged;
             }
-            // A binding sets the value without the CLR setter, so the current cost is read here.
-            (d as WorkerCosts).UpdateState();
         }
 
         private void WorkerCosts_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)

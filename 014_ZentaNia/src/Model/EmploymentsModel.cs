@@ -3,7 +3,6 @@ using System.Windows;
 using ZentaNia.Core;
 using ZentaNia.Core.Weak;
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using ZentaNia.Calculation;
 
@@ -17,8 +16,8 @@ namespace ZentaNia.Model
 	{
 		private EventReceiver _projectWorksDeleter;
 		private ProjectsDataModel  _dataModel;
-		private Core.IReadOnlyCollection<ProjectEmploymentsModel> _projects;
-		private Core.IReadOnlyCollection<Employment> _allEmployments;
+		private IReadOnlyCollection<ProjectEmploymentsModel> _projects;
+		private IReadOnlyCollection<Employment> _allEmployments;
 		private SimpleCollectionHost<WorkPart> _worksHost;
 
 		private WeakObservableCollection<WorkPart> _works = new WeakObservableCollection<WorkPart>();
@@ -63,9 +62,9 @@ namespace ZentaNia.Model
 			projectEmploymentsModel.Dispose();
 		}
 
-		public Core.IReadOnlyCollection<Employment> All { get { return _allEmployments ?? (_allEmployments = _worksHost.CollectionView.UnionAll(x => x.Target)); } }
+		public IReadOnlyCollection<Employment> All { get { return _allEmployments ?? (_allEmployments = _worksHost.CollectionView.UnionAll(x => x.Target)); } }
 
-		public Core.IReadOnlyCollection<WorkPart> AllWorks
+		public IReadOnlyCollection<WorkPart> AllWorks
 		{
 			get { return _worksHost.CollectionView;}
 		}
@@ -88,7 +87,7 @@ namespace ZentaNia.Model
 			get { return _reportDateChanged ?? (_reportDateChanged = new WeakEvent(this)); }
 		}
 
-		public Core.IReadOnlyCollection<ProjectEmploymentsModel> AllProjects { get { return _projects; } }
+		public IReadOnlyCollection<ProjectEmploymentsModel> AllProjects { get { return _projects; } }
 		/// <summary>
 		/// Возвращает отчет о проекте, если такой проект присутствует в отчете, в противном случае null
 		/// </summary>
@@ -106,7 +105,7 @@ namespace ZentaNia.Model
 		/// </summary>
 		/// <param name="x"></param>
 		/// <returns></returns>
-		public Core.IReadOnlyCollection<Employment> EmploymentsOf(Worker x)
+		public IReadOnlyCollection<Employment> EmploymentsOf(Worker x)
 		{
 			// The index is built on first call and then reused, and employments with no employee
 			// are left out of it.
@@ -123,7 +122,7 @@ namespace ZentaNia.Model
 		/// </summary>
 		/// <param name="x">Работник</param>
 		/// <returns>Список проектов, в которых задействован работник</returns>
-		public Core.IReadOnlyCollection<Project> ProjectsOf(Worker x)
+		public IReadOnlyCollection<Project> ProjectsOf(Worker x)
 		{
             // Passing true to Convert is expected to fold a worker's several employments in one
             // project into one entry.

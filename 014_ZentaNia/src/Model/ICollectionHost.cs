@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using ZentaNia.Core;
 
 namespace ZentaNia.Model
@@ -8,7 +7,7 @@ namespace ZentaNia.Model
     /// </summary>
     interface ICollectionHost<T>
     {
-        Core.IReadOnlyCollection<T> CollectionView { get; }
+        IReadOnlyCollection<T> CollectionView { get; }
 
         void Add(T wp);
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using PPMObjects;
@@ -77,7 +76,7 @@ namespace ZentaNia.Model
 		/// <summary>
 		/// Все работники, когда-либо участвовавшие в проекте.
 		/// </summary>
-		public Core.IReadOnlyCollection<Worker> Employees
+		public IReadOnlyCollection<Worker> Employees
 		{
 			get
 			{
@@ -90,7 +89,7 @@ namespace ZentaNia.Model
 		/// <summary>
 		/// Работники, назначенные на проект в данный момент.
 		/// </summary>
-		public Core.IReadOnlyCollection<Worker> ActiveEmployees
+		public IReadOnlyCollection<Worker> ActiveEmployees
 		{
 			get
 			{
@@ -102,7 +101,7 @@ namespace ZentaNia.Model
 		/// Трудозатраты по проекту.
 		/// Зритель должен следить за изменением состава коллекции.
 		/// </summary>
-		public Core.IReadOnlyCollection<Employment> Employments
+		public IReadOnlyCollection<Employment> Employments
 		{
 			get
 			{
@@ -125,7 +124,7 @@ namespace ZentaNia.Model
 			Invalidate();
 		}
 
-		public Core.IReadOnlyCollection<MilestoneDiagram> Milestones
+		public IReadOnlyCollection<MilestoneDiagram> Milestones
 		{
 			get
 			{
@@ -243,7 +242,7 @@ namespace ZentaNia.Model
 
 		#region ICollectionHost
 
-		public Core.IReadOnlyCollection<WorkPart> CollectionView
+		public IReadOnlyCollection<WorkPart> CollectionView
 		{
 			get
 			{
@@ -300,8 +299,8 @@ namespace ZentaNia.Model
 
 		ICollectionHost<WorkPart> _host;
 
-		Core.IReadOnlyCollection<Employment> _AllEmployments;
-		Core.IReadOnlyCollection<MilestoneDiagram> _milestones;
+		IReadOnlyCollection<Employment> _AllEmployments;
+		IReadOnlyCollection<MilestoneDiagram> _milestones;
 		AggregateItem<WorkPart> _uncompletedWorks;
 		#endregion
 	}

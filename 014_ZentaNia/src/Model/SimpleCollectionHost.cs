@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using ZentaNia.Core;
 
 namespace ZentaNia.Model
@@ -21,7 +20,7 @@ namespace ZentaNia.Model
 		/// The host itself is the read-only view; writes go through Add and Remove to the wrapped
 		/// source.
 		/// </summary>
-		public Core.IReadOnlyCollection<T> CollectionView
+		public IReadOnlyCollection<T> CollectionView
 		{
 			get { return this; }
 		}
