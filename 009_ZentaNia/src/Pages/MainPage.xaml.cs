@@ -327,7 +327,7 @@ namespace ZentaNia.Pages
             if (modelItem != null)
             {
                 // The edited item is navigated to first, unless it is already the current item.
-                if (!Equality.IsEquals(Odd.CurrentItem.Data, modelItem))
+                if (!Equality.IsEquals(SelectedObject, modelItem))
                 {
                     Odd.Navigator.NavigateTo(Navigation.CreateSessionURI(modelItem));
                 }
@@ -536,6 +536,7 @@ namespace ZentaNia.Pages
         private void workersView_SelectedItem(object sender, RoutedEventArgs e)
         {
             var NavItem = workersView.WorkersTree.SelectedItem as NavigationItem;
+            Odd.CurrentItem = NavItem;
             diagramView.GoTo(NavItem);
             WorkersTree_ScrollTo(NavItem);
         }
