@@ -321,22 +321,22 @@ namespace ZentaNia.Display
       if (id == typeof(Worker).Name.ToLower())
       {
         item = DisplayData.Model.Workers.FirstOrDefault(x => lowerID == getID(x).ToLower());
-        uriKind = String.Format("{0}",StringResource.Workers);
+        uriKind = String.Format("{0}",StringResource.Grouping_Workers_Projects);
       }
       else if (id == typeof(Project).Name.ToLower())
       {
         item = DisplayData.Model.Projects.FirstOrDefault(x => lowerID == getID(x).ToLower());
-        uriKind = String.Format("{0}", StringResource.Projects);
+        uriKind = String.Format("{0}", StringResource.Grouping_Projects_Employees);
       }
       else if (id == typeof(Milestone).Name.ToLower())
       {
         item = DisplayData.Model.Projects.SelectMany(x => x.Milestones).FirstOrDefault(x => lowerID == getID(x).ToLower());
-        uriKind = String.Format("{0}", StringResource.Milestones);
+        uriKind = String.Format("{0}", StringResource.Grouping_Projects_Milestones);
       }
       else if (id == typeof (WorkPart).Name.ToLower())
       {
         item = DisplayData.Model.Projects.SelectMany(x => x.Works).FirstOrDefault(x => lowerID == getID(x).ToLower());
-        uriKind = String.Format("{0}", StringResource.Works);
+        uriKind = String.Format("{0}", StringResource.Grouping_Projects_Works);
       }
       else
       {

@@ -459,7 +459,7 @@ namespace ZentaNia.Diagrams
 			Contract.IsNotNull(item);
 			GroupingType gr = GroupingType.GetGroupingTypeOf(item);
 			Contract.IsNotNull(gr);
-			if (gr.PersistID == "GroupByWorkersAndProjects")
+			if (gr.PersistID == "Grouping_Workers_Projects")
 				return true;
 			if (item is ProjectNavigationItem || item is WorkPartNavigationItem || item is MilestoneNavigationItem)
 				return false;

@@ -188,7 +188,7 @@ namespace ZentaNia.Diagrams
             var data = DataContext as ObjectsDisplayData;
             // Both Single calls throw unless there is exactly one grouping with this PersistID and
             // the milestone occurs exactly once among its grandchildren.
-            var groupByMilestone = data.GroupingTypes.Single(g => g.PersistID == "GroupByProjectsAndMilestones");
+            var groupByMilestone = data.GroupingTypes.Single(g => g.PersistID == "Grouping_Projects_Milestones");
             var miItems = groupByMilestone.Children.SelectMany(p => p.Children).OfType<MilestoneNavigationItem>();
             var miItem = miItems.Single(i => i.MileStone.Equals(milestone));
             flag.ToolTip = converter.GetMilestoneFlagToolTip(miItem, milestone, milestone.DisplayName, milestone.Model.EmploymentsData.All, flag.State);
