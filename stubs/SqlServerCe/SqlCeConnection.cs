@@ -1,7 +1,9 @@
 // Stand-in for Microsoft SQL Server Compact 3.5 (System.Data.SqlServerCe), which is not served
-// here: the connection and transaction hand on to SQLite through Mono.Data.Sqlite.
+// here: the connection and transaction hand on to SQLite through Mono.Data.Sqlite; a missing
+// database file is refused with a SqlCeException, as SQL Server Compact refuses it.
 using System.Data;
 using System.Data.Common;
+using System.IO;
 using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
@@ -60,6 +62,9 @@ namespace System.Data.SqlServerCe
 
         public override void Open()
         {
+            // SQLite would create an empty file; SQL Server Compact needs SqlCeEngine.CreateDatabase.
+            if (!File.Exists(DataSource))
+                throw new SqlCeException("The database file cannot be found. Check the path to the database. [ Data Source = " + DataSource + " ]");
             Inner.Open();
         }
 
@@ -122,6 +127,14 @@ namespace System.Data.SqlServerCe
             if (disposing)
                 Inner.Dispose();
             base.Dispose(disposing);
+        }
+    }
+
+    public class SqlCeException : DbException
+    {
+        internal SqlCeException(string message)
+            : base(message)
+        {
         }
     }
 }

@@ -128,5 +128,14 @@ namespace ZentaNia.Tests.Persistence
             storage.BeginTransaction();
             Assert.Throws<InvalidOperationException>(() => storage.BeginTransaction());
         }
+
+        [Fact]
+        public void AFolderWithoutOrWithADamagedObjectsFileThrowsTheOpeningError()
+        {
+            // App.CreateDisplay catches it and shows the cannot-open message.
+            Assert.IsAssignableFrom<System.Data.Common.DbException>(Assert.Throws<InvalidOperationException>(() => Open().Workers.ToList()).InnerException);
+            System.IO.File.WriteAllText(_connectionString.Substring("Data Source=".Length), "not a database");
+            Assert.Throws<InvalidOperationException>(() => Open().Workers.ToList());
+        }
     }
 }

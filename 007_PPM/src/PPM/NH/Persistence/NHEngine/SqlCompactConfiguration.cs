@@ -34,9 +34,9 @@ namespace PPM.NH.Persistence.NHEngine
 
         public override void HandleConnectionException(Exception exception)
         {
-            // Connection errors go to the caller unhandled. Rethrowing the variable restarts the
-            // stack trace at this method.
-            throw exception;
+            // A DbException thrown here would be retried without end; wrapped in another type the
+            // connection error stops the retrying and goes to the caller.
+            throw new InvalidOperationException(exception.Message, exception);
         }
     }
 }
