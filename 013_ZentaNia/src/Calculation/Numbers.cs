@@ -22,9 +22,9 @@ namespace ZentaNia.Calculation
 
     /// <summary> Classic rounding to 1 number after comma. </summary>
     public static double Round1(double value) {
-      // Math.Round uses banker's rounding, so 0.25 gives 0.2 and 0.35 gives 0.4, up to floating
+      // Halves round away from zero, so 0.25 gives 0.3 and -0.25 gives -0.3, up to floating
       // error in the scaled value.
-      return ((double)Math.Round(value * 10)) / 10;
+      return ((double)Math.Round(value * 10, MidpointRounding.AwayFromZero)) / 10;
     }
     /// <summary> Classic rounding to 1 number after comma. </summary>
     public static double Round1(this Rational value) {
@@ -45,7 +45,7 @@ namespace ZentaNia.Calculation
       int order = 1;
       while (digits-- > 0)
         order *= 10;
-      return ((double)Math.Round(value * order)) / order;
+      return ((double)Math.Round(value * order, MidpointRounding.AwayFromZero)) / order;
     }
     /// <summary> Classic rounding to N number after comma. </summary>
     public static double RoundN(this Rational value, int digits) {

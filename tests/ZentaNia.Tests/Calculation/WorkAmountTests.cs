@@ -44,6 +44,8 @@ namespace ZentaNia.Tests.Calculation
             Assert.Equal(Rational.Zero, new WorkAmount(1, 3).PercentOf(new WorkAmount(0, 0), AmountType.Tasks));
             Assert.Equal(33.3, (new Rational(100) / 3).Round1());
             Assert.Equal(0.67, (new Rational(2) / 3).RoundN(2));
+            Assert.Equal(12.3, (new Rational(49) / 4).Round1());
+            Assert.Equal(0.13, (new Rational(1) / 8).RoundN(2));
         }
     }
 }
