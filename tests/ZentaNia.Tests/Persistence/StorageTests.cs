@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using PPM.NH.Persistence;
 using PPMObjects;
@@ -63,6 +64,7 @@ namespace ZentaNia.Tests.Persistence
             var read = second.Workers.Single();
             Assert.Equal("Ivan", read.FirstName);
             Assert.Equal("ivan@example.org", read.Contacts["e-mail"]);
+            Assert.Equal(new KeyValuePair<string, string>("e-mail", "ivan@example.org"), read.Contacts.ToList().Single());
             Assert.Equal(WorkerStatus.Inactive, read.Status.Current);
             Assert.Equal("Engineer", read.Position.Current);
             Assert.Equal(80, read.Cost.RegularCost[Monday.AddDays(30)].Cost);

@@ -128,7 +128,8 @@ namespace PPM.NH.Persistence.Adapters.ObjectSet.Dictionary
 
         public void CopyTo(KeyValuePair<string, string>[] array, int arrayIndex)
         {
-            this.ToList().CopyTo(array, arrayIndex);
+            foreach (var item in this)
+                array[arrayIndex++] = item;
         }
 
         public IEnumerator<KeyValuePair<string, string>> GetEnumerator()
