@@ -252,7 +252,7 @@ namespace BasecampImport
         }
 
         /// <summary>
-        /// Missing dates leave the matching fields unset. The milestone title is not copied.
+        /// Missing dates leave the matching fields unset.
         /// </summary>
         private static milestoneType GetOneMilestone(BcMilestone bcMilestone)
         {
@@ -263,6 +263,7 @@ namespace BasecampImport
                 r.dueDate = XmlConverter.Date2String(bcMilestone.Deadline.Value);
             }
             r.artifactID = bcMilestone.Id.ToString();
+            r.name = bcMilestone.Title;
             if (bcMilestone.CreatedOn != null)
             {
                 r.startDate = XmlConverter.Date2String(bcMilestone.CreatedOn.Value);

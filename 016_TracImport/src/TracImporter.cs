@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using CookComputing.XmlRpc;
 using ExternalProjectImporter;
@@ -214,14 +215,13 @@ namespace TracImport
             // used instead.
             if (!string.IsNullOrEmpty(totalHours) && totalHours != "0")
             {
-                // The decimal point is swapped for a comma before parsing, so "2.5" becomes "2,5"
-                // and parses as 2.5 only under a culture whose decimal separator is a comma.
-                workItem.amount = Double.Parse(totalHours.Replace(".", ","));
+                // Trac sends the hours with a decimal point whatever the culture.
+                workItem.amount = Double.Parse(totalHours, CultureInfo.InvariantCulture);
                 workItem.amountSpecified = true;
             }
             else if (!string.IsNullOrEmpty(estimatedHours))
             {
-                workItem.amount = Double.Parse(estimatedHours.Replace(".", ","));
+                workItem.amount = Double.Parse(estimatedHours, CultureInfo.InvariantCulture);
                 workItem.amountSpecified = true;
             }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using BasecampImport;
 using ExternalProjectImporter;
+using ZentaNia.Core;
 using Xunit;
 
 namespace ZentaNia.Tests.Import
@@ -24,6 +25,7 @@ namespace ZentaNia.Tests.Import
         [Fact]
         public void ListsActiveProjectsAndImportsOneAsTrack()
         {
+            using (CultureScope.InvariantCulture())
             using (Start("basecamp"))
             using (var importer = new BcImporter(Url, "ann", "secret"))
             {
@@ -59,6 +61,7 @@ namespace ZentaNia.Tests.Import
 
                 var milestone = track.milestones.Single();
                 Assert.Equal("300", milestone.artifactID);
+                Assert.Equal("Design done", milestone.name);
                 Assert.Equal(new DateTime(2010, 3, 31).Date2String(), milestone.dueDate);
                 Assert.Null(milestone.factDate);
             }

@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using ExternalProjectImporter;
 using TracImport;
+using ZentaNia.Core;
 using Xunit;
 
 namespace ZentaNia.Tests.Import
@@ -40,6 +41,7 @@ namespace ZentaNia.Tests.Import
         [Fact]
         public void ImportMakesWorkItemsOfTicketsAndReadsMilestones()
         {
+            using (CultureScope.InvariantCulture())
             using (var importer = new TracImporter(Url("main"), "alice", "secret"))
             {
                 var track = (ProjectTrack)importer.ImportProject(importer.ProjectList.First());
@@ -50,8 +52,8 @@ namespace ZentaNia.Tests.Import
                 Assert.Equal(new DateTime(2024, 1, 20, 12, 0, 0), items[0].finish);
                 Assert.False(items[1].finishSpecified);
                 Assert.Equal(new[] { "bob", "carol", "dave" }, items.Select(i => i.performer.Single().ID));
-                // Logged hours, else the estimate; none without either.
-                Assert.Equal(new[] { 12.0, 16.0 }, items.Take(2).Select(i => i.amount));
+                // Logged hours, else the estimate, with a decimal point; none without either.
+                Assert.Equal(new[] { 7.5, 4.25 }, items.Take(2).Select(i => i.amount));
                 Assert.False(items[2].amountSpecified);
                 Assert.Equal(new[] { "bob", "carol", "dave", "alice" }, track.performers.Select(p => p.ID));
                 Assert.Equal(new[] { "M1", "M2", null }, items.Select(i => i.milestone));
