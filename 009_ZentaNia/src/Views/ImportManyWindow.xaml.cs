@@ -23,6 +23,7 @@ namespace ZentaNia.Views
         public ImportManyWindow()
         {
             InitializeComponent();
+            SourceInfo.Content = ProjectsSource.GetLast();
             RefreshList(true);
         }
 
@@ -190,7 +191,26 @@ namespace ZentaNia.Views
             unselectAll.IsEnabled = IsReadyToImport;
         }
 
-        void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e) { UpdateButtonStates(); }
+        void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            // The new provider has brought back its own login and password; a PasswordBox has no
+            // binding, so its text is set here.
+            if (_passwordBox != null) { _passwordBox.Password = ProjectsSource.Password ?? string.Empty; }
+            UpdateButtonStates();
+        }
+
+        PasswordBox _passwordBox;
+
+        void PasswordBox_Loaded(object sender, RoutedEventArgs e)
+        {
+            _passwordBox = (PasswordBox)sender;
+            _passwordBox.Password = ProjectsSource.Password ?? string.Empty;
+        }
+
+        void PasswordBox_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            ProjectsSource.Password = ((PasswordBox)sender).Password;
+        }
 
         /// <summary>
         /// When the window grows taller, move it up by half the growth so it stays centred. Top is

@@ -49,6 +49,20 @@ namespace ZentaNia.Views
             }
         }
 
+        // A PasswordBox has no binding: it shows the settings' password when loaded and writes
+        // each change back.
+        private void PasswordBox_Loaded(object sender, RoutedEventArgs e)
+        {
+            var box = (PasswordBox)sender;
+            box.Password = (box.DataContext as ImportSettings).Password ?? string.Empty;
+        }
+
+        private void PasswordBox_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            var box = (PasswordBox)sender;
+            (box.DataContext as ImportSettings).Password = box.Password;
+        }
+
         private void BrowseFile_Click(object sender, RoutedEventArgs e)
         {
             // The Tag holds the ImportSettings from the template's data context; the file filter
