@@ -140,7 +140,10 @@ namespace ExternalProjectImporter
         public string[] skill { get; set; }
     }
 
-    /// <summary>A named value of a performer; names equal to a ContactTags member become contacts.</summary>
+    /// <summary>
+    /// A named value of a performer; names equal to a ContactTags member, in any case, become
+    /// contacts.
+    /// </summary>
     [Serializable]
     [XmlType(AnonymousType = true)]
     public class performerTypeAttribute
@@ -151,7 +154,10 @@ namespace ExternalProjectImporter
         public string value { get; set; }
     }
 
-    /// <summary>The contact kinds of a worker; performer attributes are matched by these names.</summary>
+    /// <summary>
+    /// The contact kinds of a worker, one name each; performer attributes are matched by these
+    /// names in any case and stored under them.
+    /// </summary>
     public enum ContactTags
     {
         email,
@@ -162,7 +168,6 @@ namespace ExternalProjectImporter
         mSNMessengerAddress,
         yahooMessanger,
         UserName,
-        EMail,
         System,
         ZalridexUser,
     }

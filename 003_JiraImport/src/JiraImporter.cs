@@ -170,7 +170,7 @@ namespace JiraImport
                                  };
             if (!string.IsNullOrEmpty(user.email))
             {
-                attributes.Add(new performerTypeAttribute { name = ContactTags.EMail.ToString(), value = user.email });
+                attributes.Add(new performerTypeAttribute { name = ContactTags.email.ToString(), value = user.email });
             }
             return new performerType
                        {

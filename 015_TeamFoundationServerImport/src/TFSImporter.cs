@@ -287,7 +287,7 @@ namespace TeamFoundationServerImport
             {
                 attributes.Add(new performerTypeAttribute
                 {
-                    name = ContactTags.EMail.ToString(),
+                    name = ContactTags.email.ToString(),
                     value = person.MailAddress
                 });
             }

@@ -21,9 +21,9 @@ namespace ZentaNia.Import
 			//Автозаполнение полей производителя работ
 			var contactTags = from ContactTags x in System.Enum.GetValues(typeof(ContactTags))
 							  select x;
-			// Only attributes named after a ContactTags member become contacts; two attributes
-			// with the same name make Contacts.Add throw.
-			var attribs = from x in _imported.attribute join y in contactTags on x.name equals y.ToString() select x;
+			// Only attributes named after a ContactTags member, in any case, become contacts, under
+			// the member's name; two such attributes of one member make Contacts.Add throw.
+			var attribs = _imported.attribute.Join(contactTags, x => x.name, y => y.ToString(), (x, y) => new performerTypeAttribute { name = y.ToString(), value = x.value }, StringComparer.OrdinalIgnoreCase);
 			foreach (performerTypeAttribute x in attribs)
 				WorkItemType.Contacts.Add(x.name, x.value);
 
@@ -51,7 +51,7 @@ namespace ZentaNia.Import
 			var contactTags = from ContactTags x in System.Enum.GetValues(typeof(ContactTags))
 							  select x;
 
-			var attribs = from x in _imported.attribute join y in contactTags on x.name equals y.ToString() select x;
+			var attribs = _imported.attribute.Join(contactTags, x => x.name, y => y.ToString(), (x, y) => new performerTypeAttribute { name = y.ToString(), value = x.value }, StringComparer.OrdinalIgnoreCase);
 			
 			foreach (performerTypeAttribute x in attribs)
 			{

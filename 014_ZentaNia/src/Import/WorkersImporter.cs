@@ -122,13 +122,13 @@ namespace ZentaNia.Import
 				return true;
 			var AllContactTags = (from ContactTags x in System.Enum.GetValues(typeof(ContactTags))
 								 select x.ToString()).ToList();
-			// Only attributes whose name equals a ContactTags member and whose value is not empty
-			// take part; one matching contact is enough.
+			// Only attributes whose name equals a ContactTags member, in any case, and whose value
+			// is not empty take part, under the member's name; one matching contact is enough.
 			IEnumerable<performerTypeAttribute> y =
 				from x in perf.attribute
-				where !string.IsNullOrEmpty(x.value) && AllContactTags.Contains(x.name)
+				where !string.IsNullOrEmpty(x.value)
 				select x;
-			return y.Any(x => wrk.ContactIs(x.name, x.value));
+			return y.Join(AllContactTags, x => x.name, t => t, (x, t) => wrk.ContactIs(t, x.value), System.StringComparer.OrdinalIgnoreCase).Any(x => x);
 		}
 
 		/// <summary>

@@ -57,7 +57,7 @@ namespace ZentaNia.Tests.Import
                     Assert.Equal(expected.OrderBy(s => s), actual.OrderBy(s => s));
 
                     Assert.Equal(new[] { "ann:Ann Lee:ann@example.com", "bob:Bob Stone:bob@example.com" },
-                        track.performers.Select(p => p.ID + ":" + p.DisplayName + ":" + p.attribute.Single(a => a.name == "EMail").value).OrderBy(s => s));
+                        track.performers.Select(p => p.ID + ":" + p.DisplayName + ":" + p.attribute.Single(a => a.name == "email").value).OrderBy(s => s));
                     Assert.Equal(new[] { "20000:1.0:True", "20001:1.1:False" },
                         track.milestones.Select(m => m.artifactID + ":" + m.name + ":" + (m.factDate != null)).OrderBy(s => s));
                     Assert.Equal(new DateTime(2011, 3, 1, 9, 0, 0), XmlConvertDate(track.startDate));

@@ -53,7 +53,7 @@ namespace ZentaNia.Tests.Import
             Assert.Equal(new[] { "11 Iteration 1 2010-01-15", "12 Iteration 2 2010-01-29" },
                 track.milestones.Select(m => $"{m.artifactID} {m.name} {XmlConvert.ToDateTime(m.dueDate, XmlDateTimeSerializationMode.Unspecified):yyyy-MM-dd}"));
             // Valid users (groups expanded) named by the tasks; Guest is not one of them.
-            Assert.Equal(new[] { "Anna Berg EMail=anna@example.com System=CORP\\anna", "Oleg Ivanov EMail=oleg@example.com System=oleg" },
+            Assert.Equal(new[] { "Anna Berg email=anna@example.com System=CORP\\anna", "Oleg Ivanov email=oleg@example.com System=oleg" },
                 track.performers.Select(p => p.ID + " " + string.Join(" ", p.attribute.Select(a => a.name + "=" + a.value))).OrderBy(s => s));
         }
 
