@@ -21,9 +21,10 @@ namespace ZentaNia.Import
 			//Автозаполнение полей производителя работ
 			var contactTags = from ContactTags x in System.Enum.GetValues(typeof(ContactTags))
 							  select x;
-			// Only attributes named after a ContactTags member, in any case, become contacts, under
-			// the member's name; two such attributes of one member make Contacts.Add throw.
-			var attribs = _imported.attribute.Join(contactTags, x => x.name, y => y.ToString(), (x, y) => new performerTypeAttribute { name = y.ToString(), value = x.value }, StringComparer.OrdinalIgnoreCase);
+			// Only attributes named after a ContactTags member, in any case, and not empty become
+			// contacts, under the member's name (MPP and Project Server send empty ones, which the
+			// contacts view never stores); two such attributes of one member make Contacts.Add throw.
+			var attribs = _imported.attribute.Where(x => !string.IsNullOrEmpty(x.value)).Join(contactTags, x => x.name, y => y.ToString(), (x, y) => new performerTypeAttribute { name = y.ToString(), value = x.value }, StringComparer.OrdinalIgnoreCase);
 			foreach (performerTypeAttribute x in attribs)
 				WorkItemType.Contacts.Add(x.name, x.value);
 
@@ -51,7 +52,7 @@ namespace ZentaNia.Import
 			var contactTags = from ContactTags x in System.Enum.GetValues(typeof(ContactTags))
 							  select x;
 
-			var attribs = _imported.attribute.Join(contactTags, x => x.name, y => y.ToString(), (x, y) => new performerTypeAttribute { name = y.ToString(), value = x.value }, StringComparer.OrdinalIgnoreCase);
+			var attribs = _imported.attribute.Where(x => !string.IsNullOrEmpty(x.value)).Join(contactTags, x => x.name, y => y.ToString(), (x, y) => new performerTypeAttribute { name = y.ToString(), value = x.value }, StringComparer.OrdinalIgnoreCase);
 			
 			foreach (performerTypeAttribute x in attribs)
 			{
