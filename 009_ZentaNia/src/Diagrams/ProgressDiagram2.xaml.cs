@@ -133,12 +133,13 @@ namespace ZentaNia.Diagrams
             Contract.IsNotNull(border);
             Contract.IsFalse(selDate == DateTime.MinValue);
 
-            // Single throws unless the border's tree holds exactly one ContentControl named
-            // BandContent. Its content's Tag must be an object[3] of item, plan range and actual
-            // range.
-            var contentControl = border.GetTree().OfType<ContentControl>().Single(f => f.Name == "BandContent");
-            var data = (contentControl.Content as FrameworkElement).Tag as object[];
-            Contract.IsNotNull(data);
+            // The band is the ContentControl named BandContent; its content's Tag is an object[3] of
+            // item, plan range and actual range. A separator row (EmptyBandDataTemplate) has no
+            // BandContent and a row without dates an empty canvas without a Tag: no tooltip then.
+            var contentControl = border.GetTree().OfType<ContentControl>().SingleOrDefault(f => f.Name == "BandContent");
+            var data = contentControl == null ? null : (contentControl.Content as FrameworkElement)?.Tag as object[];
+            if (data == null)
+                return;
             Contract.AreEqual(3, data.Length);
 
             var item = (NavigationItem)data[0];
