@@ -165,8 +165,8 @@ namespace ZentaNia.Display {
 			// list.
 			var provider = new[] {
 				 new SpecialCollectionItemProvider(
-						new UnassignedWorkers(ModelView.Relations, ModelView.Employees),
-						x => NavigationGroupItem.UnassignedEmployees(Model, x))
+						new UnassignedWorkers(ModelView.Relations, ModelView.Employees, GetDiagramBuilderSource()),
+						x => NavigationGroupItem.UnassignedEmployees(Model, x, GetDiagramBuilderSource()))
 			};
 
 			var projects = ModelView.Projects;

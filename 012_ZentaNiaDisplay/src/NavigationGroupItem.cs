@@ -55,10 +55,10 @@ namespace ZentaNia.Display
             // groups are created.
             return ItemsGroup(model, nm, skillPrefix+skillName, ch, Counters.LayerColors[colorCounter.GetWorkerColorIndex()], db);
         }
-        internal static NavigationItem UnassignedEmployees(ProjectsDataModel model, IReadOnlyCollection<NavigationItem> ch)
+        internal static NavigationItem UnassignedEmployees(ProjectsDataModel model, IReadOnlyCollection<NavigationItem> ch, WeakFunction<DiagramBuilderMethod> db)
         {
-            // The unassigned group has no diagram builder and a fixed white colour.
-            return ItemsGroup(model, RStrings.GetString(StringResource.UnassignedEmployees), StringResource.UnassignedEmployees.ToString(), ch, Colors.White, null);
+            // The unassigned group has the workers' diagram builder and a fixed white colour.
+            return ItemsGroup(model, RStrings.GetString(StringResource.UnassignedEmployees), StringResource.UnassignedEmployees.ToString(), ch, Colors.White, db);
         }
         internal static NavigationItem NobodyProjects(ProjectsDataModel model, IReadOnlyCollection<NavigationItem> iReadOnlyCollection, WeakFunction<DiagramBuilderMethod> diagramBuilder)
         {

@@ -19,8 +19,9 @@ namespace ZentaNia.Display
 
         private Core.IReadOnlyCollection<ProjectEmployeeRelation> _visRelations;
         private Core.IReadOnlyCollection<Worker> _allWorkers;
+        private WeakFunction<NavigationItem.DiagramBuilderMethod> _builder;
 
-        public UnassignedWorkers(Core.IReadOnlyCollection<ProjectEmployeeRelation> visRelations, Core.IReadOnlyCollection<Worker> visWorkers)
+        public UnassignedWorkers(Core.IReadOnlyCollection<ProjectEmployeeRelation> visRelations, Core.IReadOnlyCollection<Worker> visWorkers, WeakFunction<NavigationItem.DiagramBuilderMethod> db)
         {
             Contract.IsNotNull(visRelations);
             Contract.IsNotNull(visWorkers);
@@ -29,6 +30,7 @@ namespace ZentaNia.Display
 
             _visRelations = visRelations;
             _allWorkers = visWorkers;
+            _builder = db;
 
             _allWorkers.Changed.AddReceiver(_recalculator);
             _visRelations.Changed.AddReceiver(_recalculator);
@@ -65,7 +67,7 @@ namespace ZentaNia.Display
             var wkrs = _allWorkers.Except(tsks).ToList();
             // Keeps existing items that still match a worker, adds new ones and drops the rest, so
             // unchanged items survive the rebuild.
-            Utility.ApplyCollectionChanges(() => Collection, wkrs, (x, y) => x.Data.IsEquals(y), x => new EmployeeNavigationItem(x, null)
+            Utility.ApplyCollectionChanges(() => Collection, wkrs, (x, y) => x.Data.IsEquals(y), x => new EmployeeNavigationItem(x, _builder)
             {
                 HasEye = false,
             });
