@@ -50,7 +50,24 @@ namespace ZentaNia.Diagrams
             }
         }
 
-        public static readonly DependencyProperty VerticalOffsetProperty = DependencyProperty.Register("VerticalOffset", typeof(double), typeof(ProgressDiagram2));
+        public static readonly DependencyProperty VerticalOffsetProperty = DependencyProperty.Register("VerticalOffset", typeof(double), typeof(ProgressDiagram2), new PropertyMetadata((d, e) => ScrollRows(((ProgressDiagram2)d).BandsTreeView, (double)e.NewValue)));
+
+        /// <summary>
+        /// The rows follow the navigation tree's scroll: DiagramView binds VerticalOffset to the
+        /// tree's offset (TVVerticalOffset). Before the rows' template is applied there is no
+        /// ScrollViewer yet, so BandsTreeView_Loaded scrolls them once it is.
+        /// </summary>
+        internal static void ScrollRows(TreeView rows, double offset)
+        {
+            var scroll = rows.GetTree().OfType<ScrollViewer>().FirstOrDefault();
+            if (scroll != null)
+                scroll.ScrollToVerticalOffset(offset);
+        }
+
+        private void BandsTreeView_Loaded(object sender, RoutedEventArgs e)
+        {
+            ScrollRows(BandsTreeView, VerticalOffset);
+        }
         public double VerticalOffset
         {
             get => (double)GetValue(VerticalOffsetProperty);

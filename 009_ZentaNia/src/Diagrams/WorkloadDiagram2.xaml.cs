@@ -39,6 +39,21 @@ namespace ZentaNia.Diagrams
             set => SetValue(DayWidthProperty, value);
         }
 
+        /// <summary>
+        /// The navigation tree's scroll, which the rows follow as ProgressDiagram2's do.
+        /// </summary>
+        public static readonly DependencyProperty VerticalOffsetProperty = DependencyProperty.Register("VerticalOffset", typeof(double), typeof(WorkloadDiagram2), new PropertyMetadata((d, e) => ProgressDiagram2.ScrollRows(((WorkloadDiagram2)d).BandsTreeView, (double)e.NewValue)));
+        public double VerticalOffset
+        {
+            get => (double)GetValue(VerticalOffsetProperty);
+            set => SetValue(VerticalOffsetProperty, value);
+        }
+
+        private void BandsTreeView_Loaded(object sender, RoutedEventArgs e)
+        {
+            ProgressDiagram2.ScrollRows(BandsTreeView, VerticalOffset);
+        }
+
         public WorkloadDiagram2()
         {
             InitializeComponent();
