@@ -50,7 +50,24 @@ namespace ZentaNia.Diagrams
             }
         }
 
-        public static readonly DependencyProperty VerticalOffsetProperty = DependencyProperty.Register("VerticalOffset", typeof(double), typeof(ProgressDiagram2));
+        public static readonly DependencyProperty VerticalOffsetProperty = DependencyProperty.Register("VerticalOffset", typeof(double), typeof(ProgressDiagram2), new PropertyMetadata((d, e) => ScrollRows(((ProgressDiagram2)d).BandsTreeView, (double)e.NewValue)));
+
+        /// <summary>
+        /// The rows follow the navigation tree's scroll: DiagramView binds VerticalOffset to the
+        /// tree's offset (TVVerticalOffset). Before the rows' template is applied there is no
+        /// ScrollViewer yet, so BandsTreeView_Loaded scrolls them once it is.
+        /// </summary>
+        internal static void ScrollRows(TreeView rows, double offset)
+        {
+            var scroll = rows.GetTree().OfType<ScrollViewer>().FirstOrDefault();
+            if (scroll != null)
+                scroll.ScrollToVerticalOffset(offset);
+        }
+
+        private void BandsTreeView_Loaded(object sender, RoutedEventArgs e)
+        {
+            ScrollRows(BandsTreeView, VerticalOffset);
+        }
         public double VerticalOffset
         {
             get => (double)GetValue(VerticalOffsetProperty);
@@ -133,12 +150,13 @@ namespace ZentaNia.Diagrams
             Contract.IsNotNull(border);
             Contract.IsFalse(selDate == DateTime.MinValue);
 
-            // Single throws unless the border's tree holds exactly one ContentControl named
-            // BandContent. Its content's Tag must be an object[3] of item, plan range and actual
-            // range.
-            var contentControl = border.GetTree().OfType<ContentControl>().Single(f => f.Name == "BandContent");
-            var data = (contentControl.Content as FrameworkElement).Tag as object[];
-            Contract.IsNotNull(data);
+            // The band is the ContentControl named BandContent; its content's Tag is an object[3] of
+            // item, plan range and actual range. A separator row (EmptyBandDataTemplate) has no
+            // BandContent and a row without dates an empty canvas without a Tag: no tooltip then.
+            var contentControl = border.GetTree().OfType<ContentControl>().SingleOrDefault(f => f.Name == "BandContent");
+            var data = contentControl == null ? null : (contentControl.Content as FrameworkElement)?.Tag as object[];
+            if (data == null)
+                return;
             Contract.AreEqual(3, data.Length);
 
             var item = (NavigationItem)data[0];
