@@ -51,8 +51,8 @@ namespace ZentaNia.Format
         }
 
         /// <summary>
-        /// A Length of 1 means today and 2 means yesterday, so 3 days gives "3 days" and 0 gives "0
-        /// days".
+        /// A Length of 1 means today and 2 means yesterday, so a Length of 3 (two days ago) gives "2
+        /// days": the range counts both its first and its last day.
         /// </summary>
         public static string ToAgoString(int Length)
         {
@@ -60,7 +60,7 @@ namespace ZentaNia.Format
                 return StringTable.today;
             if (Length == 2)
                 return StringTable.yesterday;
-            return ToLengthString(Length);
+            return ToLengthString(Length - 1);
         }
     }
 }
