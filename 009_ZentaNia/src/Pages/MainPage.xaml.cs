@@ -441,6 +441,8 @@ namespace ZentaNia.Pages
         public void OnCancel(object Param)
         {
             IsWorkerPassportVisible = IsProjectPassportVisible = false;
+            // Closes the program through the window's own close, which saves the display state.
+            ApplicationCommands.Close.Execute(null, Window.GetWindow(this));
         }
 
         [CommandHandler(Elements.Commands.Names.NewProject)]
