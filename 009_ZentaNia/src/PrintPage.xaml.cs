@@ -106,7 +106,7 @@ namespace ZentaNia
 
             try
             {
-                OpenPrinterPropertiesDialog(printerQueue, (Window)this.Parent);
+                OpenPrinterPropertiesDialog(printerQueue, Window.GetWindow(this));
             }
             catch
             {
@@ -336,15 +336,15 @@ namespace ZentaNia
             System.Windows.Controls.Image image1 = new System.Windows.Controls.Image();
             BitmapImage image1Source = new BitmapImage();
             image1Source.BeginInit();
-            // The images are resolved against the startup URI, one folder up.
-            image1Source.UriSource = new Uri(Application.Current.StartupUri, @"../Image/PropertiesBarPrototype.png");
+            // The images are the program's resources under Image/.
+            image1Source.UriSource = new Uri(@"pack://application:,,,/Image/PropertiesBarPrototype.png");
             image1Source.EndInit();
             image1.Source = image1Source;
 
             System.Windows.Controls.Image image2 = new System.Windows.Controls.Image();
             BitmapImage image2Source = new BitmapImage();
             image2Source.BeginInit();
-            image2Source.UriSource = new Uri(Application.Current.StartupUri, @"../Image/workersViewPrototype.png");
+            image2Source.UriSource = new Uri(@"pack://application:,,,/Image/workersViewPrototype.png");
             image2Source.EndInit();
             image2.Source = image2Source;
 
@@ -387,7 +387,7 @@ namespace ZentaNia
 
             Package package = Package.Open(xpsDocFile, FileMode.Create);
             XpsDocument xpsDoc = new XpsDocument(package);
-            xpsDoc.Uri = new Uri(Application.Current.StartupUri, xpsDocFile);
+            xpsDoc.Uri = new Uri(xpsDocFile);
             XpsDocumentWriter xw = XpsDocument.CreateXpsDocumentWriter(xpsDoc);
 
             if (pages == null)
