@@ -74,6 +74,7 @@ namespace ZentaNia.Elements
             Get(Commands.Names.Change).AddHotKey(Key.F4);
             Get(Commands.Names.Options).AddHotKey(Key.F10);
             Get(Commands.Names.Print).AddHotKey(Key.P, ModifierKeys.Control);
+            Get(Commands.Names.Debug).AddHotKey(Key.D, ModifierKeys.Control | ModifierKeys.Shift);
         }
 
         // Создает команду по ее типу
