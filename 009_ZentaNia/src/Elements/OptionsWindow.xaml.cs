@@ -72,6 +72,9 @@ namespace ZentaNia.Elements
 			// Read before SaveOptions, because saving writes SelectedCulture.Name into
 			// Settings.Culture and the comparison would then always report no change.
 			bool culuteChanged = IsCultureChanged;
+			// The calendar applies its pending edit before the options are saved, as the passport's
+			// parts do; called by name, since an unselected tab is not in the visual tree.
+			DefaultCalendar.OnOK();
 			if (SaveOptions())
 			{
 				this.Close();
@@ -161,7 +164,7 @@ namespace ZentaNia.Elements
 
 		bool IsCultureChanged
 		{
-			get { return Properties.Settings.Default.Culture != SelectedCulture.Name; }
+			get { return Properties.Settings.Default.Culture.OrIfEmpty(System.Threading.Thread.CurrentThread.CurrentUICulture.Name) != SelectedCulture.Name; }
 		}
 
 		public bool SaveOptions()
