@@ -15,14 +15,6 @@ namespace MsProjectServer2007Import.ProjectService {
 
         private DependencyDataTable tableDependency;
 
-        private ProjectCustomFieldsDataTable tableProjectCustomFields;
-
-        private TaskCustomFieldsDataTable tableTaskCustomFields;
-
-        private ProjectResourceCustomFieldsDataTable tableProjectResourceCustomFields;
-
-        private AssignmentCustomFieldsDataTable tableAssignmentCustomFields;
-
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public ProjectDataSet() {
             this.BeginInit();
@@ -79,42 +71,6 @@ namespace MsProjectServer2007Import.ProjectService {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public ProjectCustomFieldsDataTable ProjectCustomFields {
-            get {
-                return this.tableProjectCustomFields;
-            }
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public TaskCustomFieldsDataTable TaskCustomFields {
-            get {
-                return this.tableTaskCustomFields;
-            }
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public ProjectResourceCustomFieldsDataTable ProjectResourceCustomFields {
-            get {
-                return this.tableProjectResourceCustomFields;
-            }
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public AssignmentCustomFieldsDataTable AssignmentCustomFields {
-            get {
-                return this.tableAssignmentCustomFields;
-            }
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void ReadXmlSerializable(global::System.Xml.XmlReader reader) {
             if ((this.DetermineSchemaSerializationMode(reader) == global::System.Data.SchemaSerializationMode.IncludeSchema)) {
                 this.Reset();
@@ -134,18 +90,6 @@ namespace MsProjectServer2007Import.ProjectService {
                 }
                 if ((ds.Tables["Dependency"] != null)) {
                     base.Tables.Add(new DependencyDataTable(ds.Tables["Dependency"]));
-                }
-                if ((ds.Tables["ProjectCustomFields"] != null)) {
-                    base.Tables.Add(new ProjectCustomFieldsDataTable(ds.Tables["ProjectCustomFields"]));
-                }
-                if ((ds.Tables["TaskCustomFields"] != null)) {
-                    base.Tables.Add(new TaskCustomFieldsDataTable(ds.Tables["TaskCustomFields"]));
-                }
-                if ((ds.Tables["ProjectResourceCustomFields"] != null)) {
-                    base.Tables.Add(new ProjectResourceCustomFieldsDataTable(ds.Tables["ProjectResourceCustomFields"]));
-                }
-                if ((ds.Tables["AssignmentCustomFields"] != null)) {
-                    base.Tables.Add(new AssignmentCustomFieldsDataTable(ds.Tables["AssignmentCustomFields"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -207,30 +151,6 @@ namespace MsProjectServer2007Import.ProjectService {
                     this.tableDependency.InitVars();
                 }
             }
-            this.tableProjectCustomFields = ((ProjectCustomFieldsDataTable)(base.Tables["ProjectCustomFields"]));
-            if ((initTable == true)) {
-                if ((this.tableProjectCustomFields != null)) {
-                    this.tableProjectCustomFields.InitVars();
-                }
-            }
-            this.tableTaskCustomFields = ((TaskCustomFieldsDataTable)(base.Tables["TaskCustomFields"]));
-            if ((initTable == true)) {
-                if ((this.tableTaskCustomFields != null)) {
-                    this.tableTaskCustomFields.InitVars();
-                }
-            }
-            this.tableProjectResourceCustomFields = ((ProjectResourceCustomFieldsDataTable)(base.Tables["ProjectResourceCustomFields"]));
-            if ((initTable == true)) {
-                if ((this.tableProjectResourceCustomFields != null)) {
-                    this.tableProjectResourceCustomFields.InitVars();
-                }
-            }
-            this.tableAssignmentCustomFields = ((AssignmentCustomFieldsDataTable)(base.Tables["AssignmentCustomFields"]));
-            if ((initTable == true)) {
-                if ((this.tableAssignmentCustomFields != null)) {
-                    this.tableAssignmentCustomFields.InitVars();
-                }
-            }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -250,14 +170,6 @@ namespace MsProjectServer2007Import.ProjectService {
             base.Tables.Add(this.tableAssignment);
             this.tableDependency = new DependencyDataTable();
             base.Tables.Add(this.tableDependency);
-            this.tableProjectCustomFields = new ProjectCustomFieldsDataTable();
-            base.Tables.Add(this.tableProjectCustomFields);
-            this.tableTaskCustomFields = new TaskCustomFieldsDataTable();
-            base.Tables.Add(this.tableTaskCustomFields);
-            this.tableProjectResourceCustomFields = new ProjectResourceCustomFieldsDataTable();
-            base.Tables.Add(this.tableProjectResourceCustomFields);
-            this.tableAssignmentCustomFields = new AssignmentCustomFieldsDataTable();
-            base.Tables.Add(this.tableAssignmentCustomFields);
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -809,21 +721,6 @@ namespace MsProjectServer2007Import.ProjectService {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ProjectRow this[int index] {
-                get {
-                    return ((ProjectRow)(this.Rows[index]));
-                }
-            }
-
-            public event ProjectRowChangeEventHandler ProjectRowChanging;
-
-            public event ProjectRowChangeEventHandler ProjectRowChanged;
-
-            public event ProjectRowChangeEventHandler ProjectRowDeleting;
-
-            public event ProjectRowChangeEventHandler ProjectRowDeleted;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -1009,38 +906,6 @@ namespace MsProjectServer2007Import.ProjectService {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Type GetRowType() {
                 return typeof(ProjectRow);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.ProjectRowChanged != null)) {
-                    this.ProjectRowChanged(this, new ProjectRowChangeEvent(((ProjectRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.ProjectRowChanging != null)) {
-                    this.ProjectRowChanging(this, new ProjectRowChangeEvent(((ProjectRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.ProjectRowDeleted != null)) {
-                    this.ProjectRowDeleted(this, new ProjectRowChangeEvent(((ProjectRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.ProjectRowDeleting != null)) {
-                    this.ProjectRowDeleting(this, new ProjectRowChangeEvent(((ProjectRow)(e.Row)), e.Action));
-                }
             }
         }
 
@@ -1308,13 +1173,6 @@ namespace MsProjectServer2007Import.ProjectService {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataColumn PROJ_UIDColumn {
-                get {
-                    return this.columnPROJ_UID;
-                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2151,29 +2009,6 @@ namespace MsProjectServer2007Import.ProjectService {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public TaskRow this[int index] {
-                get {
-                    return ((TaskRow)(this.Rows[index]));
-                }
-            }
-
-            public event TaskRowChangeEventHandler TaskRowChanging;
-
-            public event TaskRowChangeEventHandler TaskRowChanged;
-
-            public event TaskRowChangeEventHandler TaskRowDeleting;
-
-            public event TaskRowChangeEventHandler TaskRowDeleted;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -2310,38 +2145,6 @@ namespace MsProjectServer2007Import.ProjectService {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Type GetRowType() {
                 return typeof(TaskRow);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.TaskRowChanged != null)) {
-                    this.TaskRowChanged(this, new TaskRowChangeEvent(((TaskRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.TaskRowChanging != null)) {
-                    this.TaskRowChanging(this, new TaskRowChangeEvent(((TaskRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.TaskRowDeleted != null)) {
-                    this.TaskRowDeleted(this, new TaskRowChangeEvent(((TaskRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.TaskRowDeleting != null)) {
-                    this.TaskRowDeleting(this, new TaskRowChangeEvent(((TaskRow)(e.Row)), e.Action));
-                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3048,29 +2851,6 @@ namespace MsProjectServer2007Import.ProjectService {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ProjectResourceRow this[int index] {
-                get {
-                    return ((ProjectResourceRow)(this.Rows[index]));
-                }
-            }
-
-            public event ProjectResourceRowChangeEventHandler ProjectResourceRowChanging;
-
-            public event ProjectResourceRowChangeEventHandler ProjectResourceRowChanged;
-
-            public event ProjectResourceRowChangeEventHandler ProjectResourceRowDeleting;
-
-            public event ProjectResourceRowChangeEventHandler ProjectResourceRowDeleted;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -3310,38 +3090,6 @@ namespace MsProjectServer2007Import.ProjectService {
             protected override global::System.Type GetRowType() {
                 return typeof(ProjectResourceRow);
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.ProjectResourceRowChanged != null)) {
-                    this.ProjectResourceRowChanged(this, new ProjectResourceRowChangeEvent(((ProjectResourceRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.ProjectResourceRowChanging != null)) {
-                    this.ProjectResourceRowChanging(this, new ProjectResourceRowChangeEvent(((ProjectResourceRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.ProjectResourceRowDeleted != null)) {
-                    this.ProjectResourceRowDeleted(this, new ProjectResourceRowChangeEvent(((ProjectResourceRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.ProjectResourceRowDeleting != null)) {
-                    this.ProjectResourceRowDeleting(this, new ProjectResourceRowChangeEvent(((ProjectResourceRow)(e.Row)), e.Action));
-                }
-            }
         }
 
         /// <summary>
@@ -3529,20 +3277,6 @@ namespace MsProjectServer2007Import.ProjectService {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataColumn PROJ_UIDColumn {
-                get {
-                    return this.columnPROJ_UID;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataColumn ASSN_UIDColumn {
-                get {
-                    return this.columnASSN_UID;
-                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4078,29 +3812,6 @@ namespace MsProjectServer2007Import.ProjectService {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public AssignmentRow this[int index] {
-                get {
-                    return ((AssignmentRow)(this.Rows[index]));
-                }
-            }
-
-            public event AssignmentRowChangeEventHandler AssignmentRowChanging;
-
-            public event AssignmentRowChangeEventHandler AssignmentRowChanged;
-
-            public event AssignmentRowChangeEventHandler AssignmentRowDeleting;
-
-            public event AssignmentRowChangeEventHandler AssignmentRowDeleted;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -4365,38 +4076,6 @@ namespace MsProjectServer2007Import.ProjectService {
             protected override global::System.Type GetRowType() {
                 return typeof(AssignmentRow);
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.AssignmentRowChanged != null)) {
-                    this.AssignmentRowChanged(this, new AssignmentRowChangeEvent(((AssignmentRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.AssignmentRowChanging != null)) {
-                    this.AssignmentRowChanging(this, new AssignmentRowChangeEvent(((AssignmentRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.AssignmentRowDeleted != null)) {
-                    this.AssignmentRowDeleted(this, new AssignmentRowChangeEvent(((AssignmentRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.AssignmentRowDeleting != null)) {
-                    this.AssignmentRowDeleting(this, new AssignmentRowChangeEvent(((AssignmentRow)(e.Row)), e.Action));
-                }
-            }
         }
 
         /// <summary>
@@ -4494,29 +4173,6 @@ namespace MsProjectServer2007Import.ProjectService {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DependencyRow this[int index] {
-                get {
-                    return ((DependencyRow)(this.Rows[index]));
-                }
-            }
-
-            public event DependencyRowChangeEventHandler DependencyRowChanging;
-
-            public event DependencyRowChangeEventHandler DependencyRowChanged;
-
-            public event DependencyRowChangeEventHandler DependencyRowDeleting;
-
-            public event DependencyRowChangeEventHandler DependencyRowDeleted;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -4566,46 +4222,15 @@ namespace MsProjectServer2007Import.ProjectService {
             protected override global::System.Type GetRowType() {
                 return typeof(DependencyRow);
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.DependencyRowChanged != null)) {
-                    this.DependencyRowChanged(this, new DependencyRowChangeEvent(((DependencyRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.DependencyRowChanging != null)) {
-                    this.DependencyRowChanging(this, new DependencyRowChangeEvent(((DependencyRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.DependencyRowDeleted != null)) {
-                    this.DependencyRowDeleted(this, new DependencyRowChangeEvent(((DependencyRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.DependencyRowDeleting != null)) {
-                    this.DependencyRowDeleting(this, new DependencyRowChangeEvent(((DependencyRow)(e.Row)), e.Action));
-                }
-            }
         }
 
         /// <summary>
-        ///Represents the strongly named DataTable class.
+        ///The columns the generated custom-field row classes name; the importer reads no custom fields,
+        ///so the table is not part of the DataSet.
         ///</summary>
         [global::System.Serializable()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public partial class ProjectCustomFieldsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
+        public partial class ProjectCustomFieldsDataTable : global::System.Data.DataTable {
 
             private global::System.Data.DataColumn columnCUSTOM_FIELD_UID;
 
@@ -4632,30 +4257,6 @@ namespace MsProjectServer2007Import.ProjectService {
             private global::System.Data.DataColumn columnDUR_FMT;
 
             private global::System.Data.DataColumn columnINDICATOR_VALUE;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ProjectCustomFieldsDataTable() {
-                this.TableName = "ProjectCustomFields";
-                this.BeginInit();
-                this.InitClass();
-                this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal ProjectCustomFieldsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn CUSTOM_FIELD_UIDColumn {
@@ -4747,135 +4348,15 @@ namespace MsProjectServer2007Import.ProjectService {
                     return this.columnINDICATOR_VALUE;
                 }
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ProjectCustomFieldsRow this[int index] {
-                get {
-                    return ((ProjectCustomFieldsRow)(this.Rows[index]));
-                }
-            }
-
-            public event ProjectCustomFieldsRowChangeEventHandler ProjectCustomFieldsRowChanging;
-
-            public event ProjectCustomFieldsRowChangeEventHandler ProjectCustomFieldsRowChanged;
-
-            public event ProjectCustomFieldsRowChangeEventHandler ProjectCustomFieldsRowDeleting;
-
-            public event ProjectCustomFieldsRowChangeEventHandler ProjectCustomFieldsRowDeleted;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public virtual global::System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal void InitVars() {
-                this.columnCUSTOM_FIELD_UID = base.Columns["CUSTOM_FIELD_UID"];
-                this.columnPROJ_UID = base.Columns["PROJ_UID"];
-                this.columnMD_PROP_UID = base.Columns["MD_PROP_UID"];
-                this.columnMD_PROP_ID = base.Columns["MD_PROP_ID"];
-                this.columnFIELD_TYPE_ENUM = base.Columns["FIELD_TYPE_ENUM"];
-                this.columnFLAG_VALUE = base.Columns["FLAG_VALUE"];
-                this.columnTEXT_VALUE = base.Columns["TEXT_VALUE"];
-                this.columnDATE_VALUE = base.Columns["DATE_VALUE"];
-                this.columnCODE_VALUE = base.Columns["CODE_VALUE"];
-                this.columnDUR_VALUE = base.Columns["DUR_VALUE"];
-                this.columnNUM_VALUE = base.Columns["NUM_VALUE"];
-                this.columnDUR_FMT = base.Columns["DUR_FMT"];
-                this.columnINDICATOR_VALUE = base.Columns["INDICATOR_VALUE"];
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            private void InitClass() {
-                this.columnCUSTOM_FIELD_UID = new global::System.Data.DataColumn("CUSTOM_FIELD_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCUSTOM_FIELD_UID);
-                this.columnPROJ_UID = new global::System.Data.DataColumn("PROJ_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPROJ_UID);
-                this.columnMD_PROP_UID = new global::System.Data.DataColumn("MD_PROP_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMD_PROP_UID);
-                this.columnMD_PROP_ID = new global::System.Data.DataColumn("MD_PROP_ID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMD_PROP_ID);
-                this.columnFIELD_TYPE_ENUM = new global::System.Data.DataColumn("FIELD_TYPE_ENUM", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFIELD_TYPE_ENUM);
-                this.columnFLAG_VALUE = new global::System.Data.DataColumn("FLAG_VALUE", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFLAG_VALUE);
-                this.columnTEXT_VALUE = new global::System.Data.DataColumn("TEXT_VALUE", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTEXT_VALUE);
-                this.columnDATE_VALUE = new global::System.Data.DataColumn("DATE_VALUE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDATE_VALUE);
-                this.columnCODE_VALUE = new global::System.Data.DataColumn("CODE_VALUE", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCODE_VALUE);
-                this.columnDUR_VALUE = new global::System.Data.DataColumn("DUR_VALUE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDUR_VALUE);
-                this.columnNUM_VALUE = new global::System.Data.DataColumn("NUM_VALUE", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNUM_VALUE);
-                this.columnDUR_FMT = new global::System.Data.DataColumn("DUR_FMT", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDUR_FMT);
-                this.columnINDICATOR_VALUE = new global::System.Data.DataColumn("INDICATOR_VALUE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnINDICATOR_VALUE);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("ProjectCustomFieldsKey", new global::System.Data.DataColumn[] {
-                                this.columnCUSTOM_FIELD_UID}, true));
-                this.columnCUSTOM_FIELD_UID.AllowDBNull = false;
-                this.columnPROJ_UID.AllowDBNull = false;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
-                return new ProjectCustomFieldsRow(builder);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override global::System.Type GetRowType() {
-                return typeof(ProjectCustomFieldsRow);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.ProjectCustomFieldsRowChanged != null)) {
-                    this.ProjectCustomFieldsRowChanged(this, new ProjectCustomFieldsRowChangeEvent(((ProjectCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.ProjectCustomFieldsRowChanging != null)) {
-                    this.ProjectCustomFieldsRowChanging(this, new ProjectCustomFieldsRowChangeEvent(((ProjectCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.ProjectCustomFieldsRowDeleted != null)) {
-                    this.ProjectCustomFieldsRowDeleted(this, new ProjectCustomFieldsRowChangeEvent(((ProjectCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.ProjectCustomFieldsRowDeleting != null)) {
-                    this.ProjectCustomFieldsRowDeleting(this, new ProjectCustomFieldsRowChangeEvent(((ProjectCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
         }
 
         /// <summary>
-        ///Represents the strongly named DataTable class.
+        ///The columns the generated custom-field row classes name; the importer reads no custom fields,
+        ///so the table is not part of the DataSet.
         ///</summary>
         [global::System.Serializable()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public partial class TaskCustomFieldsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
+        public partial class TaskCustomFieldsDataTable : global::System.Data.DataTable {
 
             private global::System.Data.DataColumn columnCUSTOM_FIELD_UID;
 
@@ -4904,30 +4385,6 @@ namespace MsProjectServer2007Import.ProjectService {
             private global::System.Data.DataColumn columnDUR_FMT;
 
             private global::System.Data.DataColumn columnINDICATOR_VALUE;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public TaskCustomFieldsDataTable() {
-                this.TableName = "TaskCustomFields";
-                this.BeginInit();
-                this.InitClass();
-                this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal TaskCustomFieldsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn CUSTOM_FIELD_UIDColumn {
@@ -5026,139 +4483,15 @@ namespace MsProjectServer2007Import.ProjectService {
                     return this.columnINDICATOR_VALUE;
                 }
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public TaskCustomFieldsRow this[int index] {
-                get {
-                    return ((TaskCustomFieldsRow)(this.Rows[index]));
-                }
-            }
-
-            public event TaskCustomFieldsRowChangeEventHandler TaskCustomFieldsRowChanging;
-
-            public event TaskCustomFieldsRowChangeEventHandler TaskCustomFieldsRowChanged;
-
-            public event TaskCustomFieldsRowChangeEventHandler TaskCustomFieldsRowDeleting;
-
-            public event TaskCustomFieldsRowChangeEventHandler TaskCustomFieldsRowDeleted;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public virtual global::System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal void InitVars() {
-                this.columnCUSTOM_FIELD_UID = base.Columns["CUSTOM_FIELD_UID"];
-                this.columnPROJ_UID = base.Columns["PROJ_UID"];
-                this.columnTASK_UID = base.Columns["TASK_UID"];
-                this.columnMD_PROP_UID = base.Columns["MD_PROP_UID"];
-                this.columnMD_PROP_ID = base.Columns["MD_PROP_ID"];
-                this.columnFIELD_TYPE_ENUM = base.Columns["FIELD_TYPE_ENUM"];
-                this.columnFLAG_VALUE = base.Columns["FLAG_VALUE"];
-                this.columnTEXT_VALUE = base.Columns["TEXT_VALUE"];
-                this.columnDATE_VALUE = base.Columns["DATE_VALUE"];
-                this.columnCODE_VALUE = base.Columns["CODE_VALUE"];
-                this.columnDUR_VALUE = base.Columns["DUR_VALUE"];
-                this.columnNUM_VALUE = base.Columns["NUM_VALUE"];
-                this.columnDUR_FMT = base.Columns["DUR_FMT"];
-                this.columnINDICATOR_VALUE = base.Columns["INDICATOR_VALUE"];
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            private void InitClass() {
-                this.columnCUSTOM_FIELD_UID = new global::System.Data.DataColumn("CUSTOM_FIELD_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCUSTOM_FIELD_UID);
-                this.columnPROJ_UID = new global::System.Data.DataColumn("PROJ_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPROJ_UID);
-                this.columnTASK_UID = new global::System.Data.DataColumn("TASK_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTASK_UID);
-                this.columnMD_PROP_UID = new global::System.Data.DataColumn("MD_PROP_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMD_PROP_UID);
-                this.columnMD_PROP_ID = new global::System.Data.DataColumn("MD_PROP_ID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMD_PROP_ID);
-                this.columnFIELD_TYPE_ENUM = new global::System.Data.DataColumn("FIELD_TYPE_ENUM", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFIELD_TYPE_ENUM);
-                this.columnFLAG_VALUE = new global::System.Data.DataColumn("FLAG_VALUE", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFLAG_VALUE);
-                this.columnTEXT_VALUE = new global::System.Data.DataColumn("TEXT_VALUE", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTEXT_VALUE);
-                this.columnDATE_VALUE = new global::System.Data.DataColumn("DATE_VALUE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDATE_VALUE);
-                this.columnCODE_VALUE = new global::System.Data.DataColumn("CODE_VALUE", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCODE_VALUE);
-                this.columnDUR_VALUE = new global::System.Data.DataColumn("DUR_VALUE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDUR_VALUE);
-                this.columnNUM_VALUE = new global::System.Data.DataColumn("NUM_VALUE", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNUM_VALUE);
-                this.columnDUR_FMT = new global::System.Data.DataColumn("DUR_FMT", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDUR_FMT);
-                this.columnINDICATOR_VALUE = new global::System.Data.DataColumn("INDICATOR_VALUE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnINDICATOR_VALUE);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("TaskCustomFieldsKey", new global::System.Data.DataColumn[] {
-                                this.columnCUSTOM_FIELD_UID}, true));
-                this.columnCUSTOM_FIELD_UID.AllowDBNull = false;
-                this.columnPROJ_UID.AllowDBNull = false;
-                this.columnTASK_UID.AllowDBNull = false;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
-                return new TaskCustomFieldsRow(builder);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override global::System.Type GetRowType() {
-                return typeof(TaskCustomFieldsRow);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.TaskCustomFieldsRowChanged != null)) {
-                    this.TaskCustomFieldsRowChanged(this, new TaskCustomFieldsRowChangeEvent(((TaskCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.TaskCustomFieldsRowChanging != null)) {
-                    this.TaskCustomFieldsRowChanging(this, new TaskCustomFieldsRowChangeEvent(((TaskCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.TaskCustomFieldsRowDeleted != null)) {
-                    this.TaskCustomFieldsRowDeleted(this, new TaskCustomFieldsRowChangeEvent(((TaskCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.TaskCustomFieldsRowDeleting != null)) {
-                    this.TaskCustomFieldsRowDeleting(this, new TaskCustomFieldsRowChangeEvent(((TaskCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
         }
 
         /// <summary>
-        ///Represents the strongly named DataTable class.
+        ///The columns the generated custom-field row classes name; the importer reads no custom fields,
+        ///so the table is not part of the DataSet.
         ///</summary>
         [global::System.Serializable()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public partial class ProjectResourceCustomFieldsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
+        public partial class ProjectResourceCustomFieldsDataTable : global::System.Data.DataTable {
 
             private global::System.Data.DataColumn columnCUSTOM_FIELD_UID;
 
@@ -5187,30 +4520,6 @@ namespace MsProjectServer2007Import.ProjectService {
             private global::System.Data.DataColumn columnDUR_FMT;
 
             private global::System.Data.DataColumn columnINDICATOR_VALUE;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ProjectResourceCustomFieldsDataTable() {
-                this.TableName = "ProjectResourceCustomFields";
-                this.BeginInit();
-                this.InitClass();
-                this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal ProjectResourceCustomFieldsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn CUSTOM_FIELD_UIDColumn {
@@ -5309,139 +4618,15 @@ namespace MsProjectServer2007Import.ProjectService {
                     return this.columnINDICATOR_VALUE;
                 }
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ProjectResourceCustomFieldsRow this[int index] {
-                get {
-                    return ((ProjectResourceCustomFieldsRow)(this.Rows[index]));
-                }
-            }
-
-            public event ProjectResourceCustomFieldsRowChangeEventHandler ProjectResourceCustomFieldsRowChanging;
-
-            public event ProjectResourceCustomFieldsRowChangeEventHandler ProjectResourceCustomFieldsRowChanged;
-
-            public event ProjectResourceCustomFieldsRowChangeEventHandler ProjectResourceCustomFieldsRowDeleting;
-
-            public event ProjectResourceCustomFieldsRowChangeEventHandler ProjectResourceCustomFieldsRowDeleted;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public virtual global::System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal void InitVars() {
-                this.columnCUSTOM_FIELD_UID = base.Columns["CUSTOM_FIELD_UID"];
-                this.columnPROJ_UID = base.Columns["PROJ_UID"];
-                this.columnRES_UID = base.Columns["RES_UID"];
-                this.columnMD_PROP_UID = base.Columns["MD_PROP_UID"];
-                this.columnMD_PROP_ID = base.Columns["MD_PROP_ID"];
-                this.columnFIELD_TYPE_ENUM = base.Columns["FIELD_TYPE_ENUM"];
-                this.columnFLAG_VALUE = base.Columns["FLAG_VALUE"];
-                this.columnTEXT_VALUE = base.Columns["TEXT_VALUE"];
-                this.columnDATE_VALUE = base.Columns["DATE_VALUE"];
-                this.columnCODE_VALUE = base.Columns["CODE_VALUE"];
-                this.columnDUR_VALUE = base.Columns["DUR_VALUE"];
-                this.columnNUM_VALUE = base.Columns["NUM_VALUE"];
-                this.columnDUR_FMT = base.Columns["DUR_FMT"];
-                this.columnINDICATOR_VALUE = base.Columns["INDICATOR_VALUE"];
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            private void InitClass() {
-                this.columnCUSTOM_FIELD_UID = new global::System.Data.DataColumn("CUSTOM_FIELD_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCUSTOM_FIELD_UID);
-                this.columnPROJ_UID = new global::System.Data.DataColumn("PROJ_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPROJ_UID);
-                this.columnRES_UID = new global::System.Data.DataColumn("RES_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRES_UID);
-                this.columnMD_PROP_UID = new global::System.Data.DataColumn("MD_PROP_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMD_PROP_UID);
-                this.columnMD_PROP_ID = new global::System.Data.DataColumn("MD_PROP_ID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMD_PROP_ID);
-                this.columnFIELD_TYPE_ENUM = new global::System.Data.DataColumn("FIELD_TYPE_ENUM", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFIELD_TYPE_ENUM);
-                this.columnFLAG_VALUE = new global::System.Data.DataColumn("FLAG_VALUE", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFLAG_VALUE);
-                this.columnTEXT_VALUE = new global::System.Data.DataColumn("TEXT_VALUE", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTEXT_VALUE);
-                this.columnDATE_VALUE = new global::System.Data.DataColumn("DATE_VALUE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDATE_VALUE);
-                this.columnCODE_VALUE = new global::System.Data.DataColumn("CODE_VALUE", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCODE_VALUE);
-                this.columnDUR_VALUE = new global::System.Data.DataColumn("DUR_VALUE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDUR_VALUE);
-                this.columnNUM_VALUE = new global::System.Data.DataColumn("NUM_VALUE", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNUM_VALUE);
-                this.columnDUR_FMT = new global::System.Data.DataColumn("DUR_FMT", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDUR_FMT);
-                this.columnINDICATOR_VALUE = new global::System.Data.DataColumn("INDICATOR_VALUE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnINDICATOR_VALUE);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("ProjectResourceCustomFieldsKey", new global::System.Data.DataColumn[] {
-                                this.columnCUSTOM_FIELD_UID}, true));
-                this.columnCUSTOM_FIELD_UID.AllowDBNull = false;
-                this.columnPROJ_UID.AllowDBNull = false;
-                this.columnRES_UID.AllowDBNull = false;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
-                return new ProjectResourceCustomFieldsRow(builder);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override global::System.Type GetRowType() {
-                return typeof(ProjectResourceCustomFieldsRow);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.ProjectResourceCustomFieldsRowChanged != null)) {
-                    this.ProjectResourceCustomFieldsRowChanged(this, new ProjectResourceCustomFieldsRowChangeEvent(((ProjectResourceCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.ProjectResourceCustomFieldsRowChanging != null)) {
-                    this.ProjectResourceCustomFieldsRowChanging(this, new ProjectResourceCustomFieldsRowChangeEvent(((ProjectResourceCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.ProjectResourceCustomFieldsRowDeleted != null)) {
-                    this.ProjectResourceCustomFieldsRowDeleted(this, new ProjectResourceCustomFieldsRowChangeEvent(((ProjectResourceCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.ProjectResourceCustomFieldsRowDeleting != null)) {
-                    this.ProjectResourceCustomFieldsRowDeleting(this, new ProjectResourceCustomFieldsRowChangeEvent(((ProjectResourceCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
         }
 
         /// <summary>
-        ///Represents the strongly named DataTable class.
+        ///The columns the generated custom-field row classes name; the importer reads no custom fields,
+        ///so the table is not part of the DataSet.
         ///</summary>
         [global::System.Serializable()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public partial class AssignmentCustomFieldsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
+        public partial class AssignmentCustomFieldsDataTable : global::System.Data.DataTable {
 
             private global::System.Data.DataColumn columnCUSTOM_FIELD_UID;
 
@@ -5470,30 +4655,6 @@ namespace MsProjectServer2007Import.ProjectService {
             private global::System.Data.DataColumn columnDUR_FMT;
 
             private global::System.Data.DataColumn columnINDICATOR_VALUE;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public AssignmentCustomFieldsDataTable() {
-                this.TableName = "AssignmentCustomFields";
-                this.BeginInit();
-                this.InitClass();
-                this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal AssignmentCustomFieldsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn CUSTOM_FIELD_UIDColumn {
@@ -5592,131 +4753,6 @@ namespace MsProjectServer2007Import.ProjectService {
                     return this.columnINDICATOR_VALUE;
                 }
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public AssignmentCustomFieldsRow this[int index] {
-                get {
-                    return ((AssignmentCustomFieldsRow)(this.Rows[index]));
-                }
-            }
-
-            public event AssignmentCustomFieldsRowChangeEventHandler AssignmentCustomFieldsRowChanging;
-
-            public event AssignmentCustomFieldsRowChangeEventHandler AssignmentCustomFieldsRowChanged;
-
-            public event AssignmentCustomFieldsRowChangeEventHandler AssignmentCustomFieldsRowDeleting;
-
-            public event AssignmentCustomFieldsRowChangeEventHandler AssignmentCustomFieldsRowDeleted;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public virtual global::System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal void InitVars() {
-                this.columnCUSTOM_FIELD_UID = base.Columns["CUSTOM_FIELD_UID"];
-                this.columnPROJ_UID = base.Columns["PROJ_UID"];
-                this.columnASSN_UID = base.Columns["ASSN_UID"];
-                this.columnMD_PROP_UID = base.Columns["MD_PROP_UID"];
-                this.columnMD_PROP_ID = base.Columns["MD_PROP_ID"];
-                this.columnFIELD_TYPE_ENUM = base.Columns["FIELD_TYPE_ENUM"];
-                this.columnFLAG_VALUE = base.Columns["FLAG_VALUE"];
-                this.columnTEXT_VALUE = base.Columns["TEXT_VALUE"];
-                this.columnDATE_VALUE = base.Columns["DATE_VALUE"];
-                this.columnCODE_VALUE = base.Columns["CODE_VALUE"];
-                this.columnDUR_VALUE = base.Columns["DUR_VALUE"];
-                this.columnNUM_VALUE = base.Columns["NUM_VALUE"];
-                this.columnDUR_FMT = base.Columns["DUR_FMT"];
-                this.columnINDICATOR_VALUE = base.Columns["INDICATOR_VALUE"];
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            private void InitClass() {
-                this.columnCUSTOM_FIELD_UID = new global::System.Data.DataColumn("CUSTOM_FIELD_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCUSTOM_FIELD_UID);
-                this.columnPROJ_UID = new global::System.Data.DataColumn("PROJ_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPROJ_UID);
-                this.columnASSN_UID = new global::System.Data.DataColumn("ASSN_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnASSN_UID);
-                this.columnMD_PROP_UID = new global::System.Data.DataColumn("MD_PROP_UID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMD_PROP_UID);
-                this.columnMD_PROP_ID = new global::System.Data.DataColumn("MD_PROP_ID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMD_PROP_ID);
-                this.columnFIELD_TYPE_ENUM = new global::System.Data.DataColumn("FIELD_TYPE_ENUM", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFIELD_TYPE_ENUM);
-                this.columnFLAG_VALUE = new global::System.Data.DataColumn("FLAG_VALUE", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFLAG_VALUE);
-                this.columnTEXT_VALUE = new global::System.Data.DataColumn("TEXT_VALUE", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTEXT_VALUE);
-                this.columnDATE_VALUE = new global::System.Data.DataColumn("DATE_VALUE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDATE_VALUE);
-                this.columnCODE_VALUE = new global::System.Data.DataColumn("CODE_VALUE", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCODE_VALUE);
-                this.columnDUR_VALUE = new global::System.Data.DataColumn("DUR_VALUE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDUR_VALUE);
-                this.columnNUM_VALUE = new global::System.Data.DataColumn("NUM_VALUE", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNUM_VALUE);
-                this.columnDUR_FMT = new global::System.Data.DataColumn("DUR_FMT", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDUR_FMT);
-                this.columnINDICATOR_VALUE = new global::System.Data.DataColumn("INDICATOR_VALUE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnINDICATOR_VALUE);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("AssignmentCustomFieldsKey", new global::System.Data.DataColumn[] {
-                                this.columnCUSTOM_FIELD_UID}, true));
-                this.columnCUSTOM_FIELD_UID.AllowDBNull = false;
-                this.columnPROJ_UID.AllowDBNull = false;
-                this.columnASSN_UID.AllowDBNull = false;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
-                return new AssignmentCustomFieldsRow(builder);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override global::System.Type GetRowType() {
-                return typeof(AssignmentCustomFieldsRow);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.AssignmentCustomFieldsRowChanged != null)) {
-                    this.AssignmentCustomFieldsRowChanged(this, new AssignmentCustomFieldsRowChangeEvent(((AssignmentCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.AssignmentCustomFieldsRowChanging != null)) {
-                    this.AssignmentCustomFieldsRowChanging(this, new AssignmentCustomFieldsRowChangeEvent(((AssignmentCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.AssignmentCustomFieldsRowDeleted != null)) {
-                    this.AssignmentCustomFieldsRowDeleted(this, new AssignmentCustomFieldsRowChangeEvent(((AssignmentCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.AssignmentCustomFieldsRowDeleting != null)) {
-                    this.AssignmentCustomFieldsRowDeleting(this, new AssignmentCustomFieldsRowChangeEvent(((AssignmentCustomFieldsRow)(e.Row)), e.Action));
-                }
-            }
         }
 
         public partial class TaskRow : global::System.Data.DataRow {
@@ -5725,16 +4761,6 @@ namespace MsProjectServer2007Import.ProjectService {
             internal TaskRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 this.tableTask = ((TaskDataTable)(this.Table));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Guid PROJ_UID {
-                get {
-                    return ((global::System.Guid)(this[this.tableTask.PROJ_UIDColumn]));
-                }
-                set {
-                    this[this.tableTask.PROJ_UIDColumn] = value;
-                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
