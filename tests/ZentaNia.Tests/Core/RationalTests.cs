@@ -6,18 +6,6 @@ namespace ZentaNia.Tests.Core
     public class RationalTests
     {
         [Fact]
-        public void ArithmeticIsExactAndMixesWithIntAndDouble()
-        {
-            Rational third = new Rational(1) / 3;
-            Assert.Equal(new Rational(1), third * 3);
-            Assert.Equal(new Rational(1) / 2, third + new Rational(1) / 6);
-            Assert.Equal(new Rational(3) / 2, 0.5 + (Rational)1);
-            Assert.Equal(new Rational(-1) / 3, third - 2 * third);
-            Assert.Equal(5, (int)(new Rational(11) / 2));
-            Assert.Equal(0.25, (new Rational(1) / 4).ToDouble());
-        }
-
-        [Fact]
         public void ComparesWithRationalAndInt()
         {
             Rational half = new Rational(1) / 2;

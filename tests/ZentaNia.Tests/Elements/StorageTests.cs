@@ -36,7 +36,7 @@ namespace ZentaNia.Tests.Elements
             StorageManagement.CopyStorage(_sm, target);
 
             Assert.Equal("a", File.ReadAllText(Path.Combine(target, "Files", "p1", "a.txt")));
-            Assert.True(_sm.IsStorageDirectory(_sm.CurrentStoragePath));
+            Assert.Equal(Path.Combine(_root, "storage"), _sm.CurrentStoragePath);
             Assert.Throws<DirectoryNotFoundException>(() => StorageManagement.CopyStorage(_sm, Path.Combine(_root, "none")));
             // A target inside the storage would copy into itself.
             Assert.Throws<InvalidOperationException>(() => StorageManagement.CopyStorage(_sm, Path.Combine(_sm.CurrentStoragePath, "Files")));

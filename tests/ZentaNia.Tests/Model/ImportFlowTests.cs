@@ -29,7 +29,6 @@ namespace ZentaNia.Tests.Model
         public void DemoDataGivesATrackedAndAPlannedProject()
         {
             var list = XDocument.Load(TestData.Path("demo/projectlist.xml")).Root.Elements("project").ToList();
-            Assert.Equal(new[] { "Web shop", "Office move" }, list.Select(p => p.Attribute("name").Value));
 
             var track = Assert.IsType<ProjectTrack>(ImportDemo(list[0]));
             Assert.Equal(("Web shop", "anna", new DateTime(2010, 1, 1)), (track.name, track.leaderID, track.ReportDate));

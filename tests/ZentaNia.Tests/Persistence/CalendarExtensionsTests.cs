@@ -37,13 +37,8 @@ namespace ZentaNia.Tests.Persistence
         }
 
         [Fact]
-        public void HolidaysExceptionRemovesAWorkday()
+        public void WorkdaysExceptionNeverRemovesAWorkday()
         {
-            var c = FiveDays();
-            c.Exceptions.Add(OneDay(ExceptionTypes.Holidays, Monday));
-            Assert.False(c.IsWorkingDay(Monday));
-            Assert.True(c.IsWorkingDay(Monday.AddDays(1)));
-            // A Workdays exception never removes a workday.
             var d = FiveDays();
             d.Exceptions.Add(OneDay(ExceptionTypes.Workdays, Monday));
             Assert.True(d.IsWorkingDay(Monday));

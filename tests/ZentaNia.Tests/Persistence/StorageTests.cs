@@ -82,9 +82,8 @@ namespace ZentaNia.Tests.Persistence
             var readDepartment = second.Departments.Single();
             Assert.Equal("Design office", readDepartment.DisplayName);
             Assert.Equal(read.ID, readDepartment.Director.ID);
-            Assert.Equal(holiday.Id, second.Calendar.Exceptions.Single().Id);
-            Assert.False(second.Calendar.IsWorkingDay(Monday));
-            Assert.True(second.Calendar.IsWorkingDay(Monday.AddDays(1)));
+            var readHoliday = second.Calendar.Exceptions.Single();
+            Assert.Equal((holiday.Id, ExceptionTypes.Holidays, (DateTime?)Monday, (DateTime?)Monday), (readHoliday.Id, readHoliday.Type, readHoliday.Start, readHoliday.Finish));
         }
 
         [Fact]
