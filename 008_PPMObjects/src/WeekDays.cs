@@ -17,7 +17,13 @@ namespace PPMObjects
         Thursday = 16,
         Friday = 32,
         Saturday = 64,
-        Sun = Sunday, Mon = Monday, Tue = Tuesday, Wed = Wednesday, Thu = Thursday, Fri = Friday, Sat = Saturday,
+        Sun = Sunday,
+        Mon = Monday,
+        Tue = Tuesday,
+        Wed = Wednesday,
+        Thu = Thursday,
+        Fri = Friday,
+        Sat = Saturday,
         Default = Monday | Tuesday | Wednesday | Thursday | Friday,
     }
 }

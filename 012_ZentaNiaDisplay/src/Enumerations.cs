@@ -25,7 +25,16 @@ namespace ZentaNia.Display
 		[AddString("Трудоёмкость", true)]
 		Workload,
 
+		/// <summary>
+		/// Планирование
+		/// </summary>
+		[AddString("Планирование", true)]
 		Planning,
+
+		/// <summary>
+		/// Рабочее время
+		/// </summary>
+		[AddString("Рабочее время", true)]
 		WorkingTime
 	}
 

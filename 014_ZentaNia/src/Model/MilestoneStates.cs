@@ -10,9 +10,16 @@ namespace ZentaNia.Model
         EstablishedOnFutureDate,
         ProblemImpracticable,
         NotPerfromed,
-        // The names 009 reads for the same states.
-        PerfromedInTime = PerformedInTime, Ok = PerformedInTime, Done = PerformedInTime,
-        PerformedAfteDueDate = PerformedAfterDueDate, BehindSchedule = PerformedAfterDueDate, OverDone = PerformedAfterDueDate,
-        Future = EstablishedOnFutureDate, Problems = ProblemImpracticable, Missed = NotPerfromed
+        // Other names of the same states: the spellings the milestone flag and the tooltips use;
+        // the flag's tooltip text is keyed "Milestone" + the state's name.
+        PerfromedInTime = PerformedInTime,
+        Ok = PerformedInTime,
+        Done = PerformedInTime,
+        PerformedAfteDueDate = PerformedAfterDueDate,
+        BehindSchedule = PerformedAfterDueDate,
+        OverDone = PerformedAfterDueDate,
+        Future = EstablishedOnFutureDate,
+        Problems = ProblemImpracticable,
+        Missed = NotPerfromed
     }
 }

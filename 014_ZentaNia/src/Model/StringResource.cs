@@ -88,10 +88,32 @@ namespace ZentaNia.Model
         AttentionMessageHeader,
         SkillAlwaysExist,
         DeadLineName,
-        // The names 010 and 012 read.
-        AttentionCap, ChangeProjectDuedate, ChangeProjectLeader, ChangeProjectState,
-        Grouping_Projects_Employees, Grouping_Projects_Milestones, Grouping_Projects_Works, Grouping_Skills_Workers, Grouping_Workers_Projects,
-        HoursPattern, TasksPattern, IndividualSkills, Milestone, Milestones, Nobody, Nothing, PositionChangedComment, StatusChangedComment,
-        Projects, Workers, Works, ResourceEmptyName, SkillExists, UnassignedEmployees, UnknownGroup
+        // The texts the navigation tree's groups and items, the amount patterns and the change
+        // histories ask for.
+        AttentionCap,
+        ChangeProjectDuedate,
+        ChangeProjectLeader,
+        ChangeProjectState,
+        Grouping_Projects_Employees,
+        Grouping_Projects_Milestones,
+        Grouping_Projects_Works,
+        Grouping_Skills_Workers,
+        Grouping_Workers_Projects,
+        HoursPattern,
+        TasksPattern,
+        IndividualSkills,
+        Milestone,
+        Milestones,
+        Nobody,
+        Nothing,
+        PositionChangedComment,
+        StatusChangedComment,
+        Projects,
+        Workers,
+        Works,
+        ResourceEmptyName,
+        SkillExists,
+        UnassignedEmployees,
+        UnknownGroup
     }
 }

@@ -25,7 +25,7 @@ namespace ZentaNia.Tests.Import
         }
 
         [Fact]
-        public void ProjectList_GivesTheServersProjects()
+        public void ProjectListGivesTheServersProjects()
         {
             WithServer(url =>
             {
@@ -39,7 +39,7 @@ namespace ZentaNia.Tests.Import
         }
 
         [Fact]
-        public void ImportProject_ReadsAllPagesOfIssuesWithTheirStatesPerformersAndVersions()
+        public void ImportProjectReadsAllPagesOfIssuesWithTheirStatesPerformersAndVersions()
         {
             WithServer(url =>
             {
@@ -69,7 +69,7 @@ namespace ZentaNia.Tests.Import
             System.Xml.XmlConvert.ToDateTime(s, System.Xml.XmlDateTimeSerializationMode.Unspecified);
 
         [Fact]
-        public void WrongPassword_FailsWithLoginPasswordError()
+        public void WrongPasswordFailsWithLoginPasswordError()
         {
             WithServer(url =>
             {

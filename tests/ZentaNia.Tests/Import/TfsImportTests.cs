@@ -26,7 +26,7 @@ namespace ZentaNia.Tests.Import
         public void Dispose() => _server.Dispose();
 
         [Fact]
-        public void ProjectList_lists_the_team_projects()
+        public void ProjectListListsTheTeamProjects()
         {
             var projects = new TFSImporter(_url, "builder", "secret").ProjectList.ToList();
 
@@ -35,7 +35,7 @@ namespace ZentaNia.Tests.Import
         }
 
         [Fact]
-        public void ImportProject_takes_the_projects_tasks_with_their_performers_and_iterations()
+        public void ImportProjectTakesTheProjectsTasksWithTheirPerformersAndIterations()
         {
             var importer = new TFSImporter(_url, "builder", "secret");
             var track = Assert.IsType<ProjectTrack>(importer.ImportProject(importer.ProjectList.First(p => p.ProjectTitle == "Apollo")));
@@ -58,7 +58,7 @@ namespace ZentaNia.Tests.Import
         }
 
         [Fact]
-        public void Wrong_password_fails_when_the_projects_are_read()
+        public void WrongPasswordFailsWhenTheProjectsAreRead()
         {
             var importer = new TFSImporter(_url, "builder", "wrong");
 
