@@ -32,6 +32,9 @@ namespace ZentaNia.Views
         {
           ComboBoxMilestones.Items.Add(new ComboBoxItem(){Content = string.Format("{0} ({1})", m.Name, m.FinishDate.ToShortDateString()), Tag = m});
         }
+        // The first other milestone starts selected, so moving always has a target; with none,
+        // the index is out of range and nothing is selected, and moving is disabled below.
+        ComboBoxMilestones.SelectedIndex = 0;
       }
 
       // Moving is offered only if there is work and at least one other milestone of the same
@@ -48,8 +51,8 @@ namespace ZentaNia.Views
       // IsChecked is a nullable bool, so null counts as not checked.
       if (RadioButtonMove.IsChecked.HasValue && RadioButtonMove.IsChecked.Value)
       {
-        // With move checked but nothing selected, SelectedItem is null and this line throws before
-        // any change is made.
+        // Move can be checked only when the list has milestones, and the first starts selected
+        // (the constructor), so SelectedItem is set here.
         newMilestone = ((ComboBoxMilestones.SelectedItem as ComboBoxItem).Tag as Milestone);
         
         Contract.IsNotNull(newMilestone);
