@@ -112,11 +112,11 @@ namespace ZentaNia.Views
 
             if (newElementDialog.ShowDialog() == true)
             {
-                // Splits on comma and semicolon; an empty part (e.g. "a,,b" or a trailing ",")
-                // stays in the list as an empty string after trimming.
+                // Splits on comma and semicolon; empty parts (e.g. "a,,b" or a trailing ",") are
+                // dropped after trimming, and a value typed twice is kept once.
                 string[] splittedText = newElementDialog.SelectedName.Split(new[] { '\u002c', '\u003b' });
 
-                string[] addedItems = splittedText.Select(s => s.Trim()).ToArray();
+                string[] addedItems = splittedText.Select(s => s.Trim()).Where(s => s.Length > 0).Distinct().ToArray();
 
                 // Any duplicate rejects the whole batch: nothing is added, and the dialog reopens
                 // with the user's full text so it can be edited rather than retyped.
@@ -133,8 +133,7 @@ namespace ZentaNia.Views
                         return;
                     }
 
-                // Only the stored list is checked for duplicates, so a value typed twice in one
-                // batch is added twice.
+                // The batch holds distinct values, none of them in the stored list yet.
                 foreach (string addedItem in addedItems)
                 {
                     // Поставить галочку у вновь созданного элемента
