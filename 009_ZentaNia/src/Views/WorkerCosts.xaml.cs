@@ -31,8 +31,8 @@ namespace ZentaNia.Views
         /// </summary>
         public WorkerCost Entries
         {
-            // Bindings and SetValue skip this setter. In those cases CurrentValue follows only
-            // collection changes.
+            // Bindings and SetValue skip this setter; OnEntriesChanged updates CurrentValue for
+            // them.
             get { return (WorkerCost)GetValue(EntriesProperty); }
             set
             {
@@ -81,6 +81,8 @@ namespace ZentaNia.Views
             {
                 ((WorkerCost)e.NewValue).CollectionChanged += (d as WorkerCosts).WorkerCosts_CollectionChanged;
             }
+            // The current cost shows as soon as the entries are set, e.g. when the passport opens.
+            (d as WorkerCosts).UpdateState();
         }
 
         private void WorkerCosts_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
