@@ -264,6 +264,8 @@ namespace ZentaNia.Views
 		void Assignments_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 		{
 			Modified("Assignments");
+			// An added assignment enables OK, which starts disabled with the list empty.
+			ValidateForm();
 		}
 
 		public bool CanCreateNewAssignment(WorkPart selWork, WorkerFreeResource selWorker)
