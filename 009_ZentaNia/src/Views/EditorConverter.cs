@@ -1,8 +1,11 @@
+using ZentaNia.Calculation;
 using ZentaNia.Core;
 using ZentaNia.Display;
 using ZentaNia.Model;
 using ZentaNia.Properties;
 using System.ComponentModel;
+using System.Globalization;
+using System.Windows.Data;
 
 
 namespace ZentaNia.Views
@@ -51,6 +54,27 @@ namespace ZentaNia.Views
 				settings.IsRangeLinkedToAmount = editor.IsRangeLinkedToAmount;
 				settings.Save();
 			}
+		}
+	}
+
+	/// <summary>
+	/// An editor's amount (Rational, e.g. WorkPartEditor.AmountEditor.TotalAmount) in a text box:
+	/// shown rounded as WorkHoursConverter shows an amount; text that is not a number is not
+	/// written back.
+	/// </summary>
+	public class RationalConverter : IValueConverter
+	{
+		public object Convert(object value, System.Type targetType, object parameter, CultureInfo culture)
+		{
+			return ((Rational)value).Round1().ToString(culture);
+		}
+
+		public object ConvertBack(object value, System.Type targetType, object parameter, CultureInfo culture)
+		{
+			double number;
+			if (!double.TryParse(value as string, NumberStyles.Float, culture, out number))
+				return Binding.DoNothing;
+			return (Rational)number;
 		}
 	}
 }
