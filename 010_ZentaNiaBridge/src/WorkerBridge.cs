@@ -94,9 +94,10 @@ namespace ZentaNia.Bridge
 
             Utility.SaveUserTags(Source.Properties, Target.UserTags);
 
-            // An empty list is stored too (SaveCosts resets the stored costs to zero), so deleted
-            // cost entries stay deleted.
-            Utility.SaveCosts(Source.Cost.RegularCost, Target.CostEntries);
+            // With no cost entries, stored costs are left untouched instead of being written from
+            // an empty list.
+            if(Target.CostEntries.Count > 0)
+                Utility.SaveCosts(Source.Cost.RegularCost, Target.CostEntries);
 
             this.CalendarSaver.Save();
             // The colour is kept as a system tag holding its string form. ReloadProperties parses

@@ -31,12 +31,13 @@ namespace ZentaNia.Views
         }
 
         /// <summary>
-        /// The chosen or selected items of the first two levels (ObjectsDisplayData.GetChoosedItems).
+        /// The chosen or selected items of the first two levels (ObjectsDisplayData.GetChoosedItems)
+        /// that have a diagram item; a separator row has none.
         /// </summary>
         public IEnumerable<NavigationItem> GetChoosedItems()
         {
             var odd = DataContext as ObjectsDisplayData;
-            return odd == null ? Enumerable.Empty<NavigationItem>() : odd.GetChoosedItems();
+            return odd == null ? Enumerable.Empty<NavigationItem>() : odd.GetChoosedItems().Where(x => x.DiagramItem != null);
         }
 
         private void WorkersTree_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)

@@ -87,6 +87,10 @@ namespace ZentaNia.Model
         }
 
         public IEnumerable<WorkPart> Works { get { return Project.Works.Where(w => w.Milestone.Equals(this)); } }
+        /// <summary>
+        /// The works that the properties bar lists for this milestone.
+        /// </summary>
+        public IEnumerable<WorkPart> MilestoneWorks { get { return Works.ToList(); } }
 
         public String DisplayName
         {

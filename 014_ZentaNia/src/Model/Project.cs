@@ -262,6 +262,15 @@ namespace ZentaNia.Model
         }
 
         /// <summary>
+        /// The works that the properties bar lists for an Activity project; none for the other
+        /// kinds.
+        /// </summary>
+        public IEnumerable<WorkPart> ProjectActivityWorks
+        {
+            get { return Type == WorkMode.Activity ? Works.ToList() : new List<WorkPart>(); }
+        }
+
+        /// <summary>
         /// Priority is clamped to PriorityMin..PriorityMax in its setter; a higher number means
         /// more important.
         /// </summary>
