@@ -96,9 +96,9 @@ namespace PPM.NH.Persistence.NHEngine
 
         private static Configuration CreateConfigurationInstance(string constring, FluentConfiguration factoryBuilder, AdditionalActions actions)
         {
-            // When the schema is being created, the cache is skipped so the schema hooks run on a
+            // When the schema is being dropped or created, the cache is skipped so the schema hooks run on a
             // freshly built configuration.
-            if (actions != AdditionalActions.CreateSchema && IsValidSerializedConfiguration(constring))
+            if ((actions & (AdditionalActions.DropSchema | AdditionalActions.CreateSchema)) == 0 && IsValidSerializedConfiguration(constring))
             {
                 return DeserialiseConfiguration(constring);
             }
