@@ -127,6 +127,8 @@ namespace PPM.NH.Persistence.Adapters
                 // Any type from the DayExceptionDefinition assembly is accepted. From mscorlib,
                 // only simple value types, string, Nullable<> and System.Collections.Generic types
                 // are accepted.
+                if (type.IsGenericType && type.GetGenericArguments().Any(argument => !IsAllowed(argument)))
+                    return false;
                 if (type.Assembly == typeof(DayExceptionDefinition).Assembly)
                     return true;
                 if (type.Assembly != typeof(object).Assembly)
