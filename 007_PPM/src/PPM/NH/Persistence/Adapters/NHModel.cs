@@ -177,9 +177,12 @@ namespace PPM.NH.Persistence.Adapters
 
             // The Contains check keeps the worker's list free of a duplicate entry. The worker is
             // updated either way.
-            if (!src.Worker.Employments.Contains(dest))
-                src.Worker.Employments.Add(dest);
-            session.Update(src.Worker);
+            if (src.Worker != null)
+            {
+                if (!src.Worker.Employments.Contains(dest))
+                    src.Worker.Employments.Add(dest);
+                session.Update(src.Worker);
+            }
             return dest;
         }
 
