@@ -26,7 +26,7 @@ namespace PPM.NH.Persistence.Adapters
 
             // E.g. points on 1 Mar (4.0) and 1 Jun (6.0): 15 Apr yields 4.0, 1 Jun yields 6.0, 1
             // Feb the default.
-            return res.OrderByDescending(x => x.FromDate).First();
+            return res.OrderBy(x => x.FromDate).Last();
         }
     }
 
