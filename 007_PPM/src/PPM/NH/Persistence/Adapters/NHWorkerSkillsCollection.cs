@@ -95,7 +95,7 @@ namespace PPM.NH.Persistence.Adapters
             List<WorkerSkill> toDelete = _worker.CoreObject.Skills.ToList();
             toDelete.ForEach(x =>
             {
-                x.Skill.WorkerSkills.Clear();
+                x.Skill.WorkerSkills.Remove(x);
                 _session.Update(x.Skill);
             });
             // The worker's collection is emptied only after each skill's back-references are
