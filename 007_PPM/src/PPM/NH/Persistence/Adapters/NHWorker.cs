@@ -41,6 +41,16 @@ namespace PPM.NH.Persistence.Adapters
                     x.Worker = null;
                     _session.Update(x);
                 });
+            CoreObject.DirectorOfDepartments.ToList().ForEach(x =>
+                {
+                    x.Director = null;
+                    _session.Update(x);
+                });
+            CoreObject.DeputyOfDepartments.ToList().ForEach(x =>
+                {
+                    x.Deputy = null;
+                    _session.Update(x);
+                });
 
             // Flushed before the base removal so the cleared references reach the database ahead
             // of the worker delete.

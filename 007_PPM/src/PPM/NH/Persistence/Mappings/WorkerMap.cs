@@ -27,10 +27,10 @@ namespace PPM.NH.Persistence.Mappings
             HasMany(x => x.Costs).KeyColumn("Worker").Fetch.Subselect().Inverse().Cascade.AllDeleteOrphan();
             HasMany(x => x.RegularCosts).KeyColumn("Worker").Fetch.Subselect().Inverse().Cascade.AllDeleteOrphan();
             HasMany(x => x.WorkerPositions).KeyColumn("Worker").Fetch.Subselect().Inverse().Cascade.AllDeleteOrphan();
-            // Deputy and director links use their own key columns; deleting a worker also deletes
-            // these departments through the cascade.
-            HasMany(x => x.DeputyOfDepartments).KeyColumn("Deputy").Fetch.Subselect().Inverse().Cascade.AllDeleteOrphan();
-            HasMany(x => x.DirectorOfDepartments).KeyColumn("Director").Fetch.Subselect().Inverse().Cascade.AllDeleteOrphan();
+            // Deputy and director links use their own key columns; the cascade saves these
+            // departments but never deletes them with the worker (RemoveMe clears the links).
+            HasMany(x => x.DeputyOfDepartments).KeyColumn("Deputy").Fetch.Subselect().Inverse().Cascade.SaveUpdate();
+            HasMany(x => x.DirectorOfDepartments).KeyColumn("Director").Fetch.Subselect().Inverse().Cascade.SaveUpdate();
             HasMany(x => x.LeaderOfProjects).KeyColumn("Worker").Fetch.Subselect().Inverse().Cascade.AllDeleteOrphan();
         }
     }
