@@ -128,6 +128,7 @@ namespace PPM.NH.Persistence
 			ObjectsCollection.ToList().ForEach(x =>
 				{ x.RemoveMe(); });
 			ObjectsCollection.Clear();
+			ExistingCollection.Clear();
 		}
 
 		public IEnumerator<TU> GetEnumerator()
