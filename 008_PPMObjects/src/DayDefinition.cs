@@ -120,7 +120,7 @@ namespace PPMObjects // namespace PPMObjects
             // After the latest listed weekday, skip the remaining Step - 1 weeks; with Step 2 and
             // Days Mon/Fri, Friday jumps 8 days to the next-but-one Saturday, then GetFirst moves
             // forward to Monday.
-            if (current.DayOfWeek == Days.Max())
+            if (Days.Length > 0 && current.DayOfWeek == Days.Max())
                 current += TimeSpan.FromDays((7u * (Step - 1)) + 1);
             else
                 current += TimeSpan.FromDays(1);
