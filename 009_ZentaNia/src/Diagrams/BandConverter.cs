@@ -487,37 +487,37 @@ namespace ZentaNia.Diagrams
 			int length = deviation.Data.Length;
 			var converter = new GridLengthConverter();
 
-			for (int i = 0; i < length; i++)
+			// One extra pass after the last day closes the final run.
+			for (int i = 0; i <= length; i++)
 			{
-				double data = deviation.Data[i];
+				double data = i < length ? deviation.Data[i] : 0;
 				if (data < 100 && HasLowPercents(navItem) == false)
 				{
 					data = 100;
 				}
 
-				Brush brush = workloadColorConverter.GetBrush(data);
+				Brush brush = i < length ? workloadColorConverter.GetBrush(data) : null;
 
 				if (i == 0)
 					items = new KeyValuePair<int, Brush>(i, brush);
 
-				// A column is closed when the colour changes, or at the last day so the final run
-				// is written.
-				if (items.Value.Equals(brush) == false || ((items.Value.Equals(brush) && i == length - 1)))
+				// A column is closed when the colour changes, or on the pass after the last day so
+				// the final run is written.
+				if (items.Value.Equals(brush) == false)
 				{
 					var rect = new DrawingRectangle
 					           	{
 					           		HorizontalAlignment = HorizontalAlignment.Stretch,
 					           		Height = height - 4,
-					           		RectBrush = i == length - 1 ? brush : items.Value,
+					           		RectBrush = items.Value,
 					           		Tag = dic
 					           	};
 
 					#region .Width
 
-					// Before the last day the run covers items.Key up to i-1; at the last day it
-					// includes i. E.g. colour change at i=3 from key 0 gives 3*; ending at i=5
-					// from key 3 gives 3*.
-					int cnt = i < length - 1 ? i - items.Key : i + 1 - items.Key;
+					// The run covers items.Key up to i-1. E.g. colour change at i=3 from key 0
+					// gives 3*; the pass at i=6 after a last day of 5 from key 3 gives 3*.
+					int cnt = i - items.Key;
 					var width = (GridLength) converter.ConvertFromString(cnt + "*");
 					grid.ColumnDefinitions.Add(new ColumnDefinition {Width = width});
 					Grid.SetColumn(rect, grid.ColumnDefinitions.Count - 1);
@@ -532,7 +532,8 @@ namespace ZentaNia.Diagrams
 					// dictionary starts for the next run.
 					dic = new System.Collections.Generic.Dictionary<DateTime, double>();
 				}
-				dic.Add(rangeDays[i], data);
+				if (i < length)
+					dic.Add(rangeDays[i], data);
 			}
 			return grid;
 		}
