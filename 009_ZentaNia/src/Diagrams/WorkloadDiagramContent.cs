@@ -151,7 +151,7 @@ namespace ZentaNia.Diagrams
 		{ DelayUpdateData(); }
 
 		/// <summary>
-		/// Odd changes only resubscribe and do not themselves schedule a recalculation.
+		/// Odd changes resubscribe and schedule a recalculation.
 		/// </summary>
 		private static void OddChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
@@ -160,6 +160,7 @@ namespace ZentaNia.Diagrams
 				dia.UnadviseOddEvents(e.OldValue as Disp.ObjectsDisplayData);
 			if (e.NewValue != null)
 				dia.AdviseOddEvents(e.NewValue as Disp.ObjectsDisplayData);
+			dia.DelayUpdateData();
 		}
 
 
