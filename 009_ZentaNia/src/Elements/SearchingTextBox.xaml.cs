@@ -133,6 +133,7 @@ namespace ZentaNia.Elements
 		public SearchingTextBox()
 		{
 			InitializeComponent();
+			SetCurrentValue(SearchingItemsProperty, new List<NavigationItem>());
 		}
 
 		private void BeginSearch()
