@@ -10,6 +10,9 @@ namespace ZentaNia.Elements
         [DllImport("Shell32", CharSet = CharSet.Auto)]
         private extern static int ExtractIconEx(string lpszFile, int nIconIndex, IntPtr[] phIconLarge, IntPtr[] phIconSmall, int nIcons);
 
+        [DllImport("User32")]
+        private extern static bool DestroyIcon(IntPtr hIcon);
+
         public static Icon GetSystemIcon(int index, bool isLarge)
         {
             Icon ico = null;
@@ -21,7 +24,15 @@ namespace ZentaNia.Elements
                     IntPtr[] phiconLarge = new IntPtr[num];
                     IntPtr[] phiconSmall = new IntPtr[num];
                     ShellIcon.ExtractIconEx("shell32.dll", 1, phiconLarge, phiconSmall, num);
-                    ico = Icon.FromHandle(phiconLarge[index]);
+                    try
+                    {
+                        ico = (Icon)Icon.FromHandle(phiconLarge[index]).Clone();
+                    }
+                    finally
+                    {
+                        foreach (IntPtr h in phiconLarge) if (h != IntPtr.Zero) DestroyIcon(h);
+                        foreach (IntPtr h in phiconSmall) if (h != IntPtr.Zero) DestroyIcon(h);
+                    }
                     return ico;
                 }
             }
