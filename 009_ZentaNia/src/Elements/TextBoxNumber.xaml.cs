@@ -410,7 +410,7 @@ namespace ZentaNia.Elements
             }
             // Moves the caret left by the number of removed characters. For example, with ',' as
             // separator, "1a2,5" becomes "12,5" and a caret at 5 moves to 4.
-            index -= (OriginalText.Length - value.Length);
+            index = Math.Max(0, index - (OriginalText.Length - value.Length));
             // The OriginalText setter only assigns when the text differs, so this re-entry stops
             // once the text is already clean.
             OriginalText = value;
