@@ -41,8 +41,10 @@ namespace ZentaNia {
             if (Frame != null && Frame.Content != null) {
                 // Content that is not a Page makes this cast yield null.
                 var page = Frame.Content as System.Windows.Controls.Page;
-                page.DataContext = DataContext;
-                page.Focus();
+                if (page != null) {
+                    page.DataContext = DataContext;
+                    page.Focus();
+                }
             }
         }
         /// <summary>
