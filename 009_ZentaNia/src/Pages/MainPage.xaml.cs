@@ -607,8 +607,8 @@ namespace ZentaNia.Pages
                 && navItem.Parent != null)
             {
                 TreeViewItem tvTop = itms.ItemContainerGenerator.ContainerFromItem(navItem.Parent) as TreeViewItem;
-                tvItem = tvTop.ItemContainerGenerator.ContainerFromItem(navItem) as TreeViewItem;
-                if (tvItem == null)
+                tvItem = tvTop == null ? null : tvTop.ItemContainerGenerator.ContainerFromItem(navItem) as TreeViewItem;
+                if (tvItem == null && tvTop != null)
                 {
                     tvTop.IsExpanded = true;
                     tvTop.Refresh();
