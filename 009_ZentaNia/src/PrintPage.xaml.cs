@@ -401,8 +401,12 @@ namespace ZentaNia
                 foreach (int i in pages)
                 {
                     // Page numbers start at 1, while GetPage takes a zero-based index; page 0 or a
-                    // number past the end is not checked.
+                    // number past the end is skipped.
+                    if (i < 1)
+                        continue;
                     Visual v = idpSource.DocumentPaginator.GetPage(i - 1).Visual;
+                    if (v == null)
+                        continue;
                     // Each page visual is wrapped in a new container for the write and then
                     // detached, so the visual has no parent left.
                     ContainerVisual c = new ContainerVisual();
