@@ -425,6 +425,11 @@ namespace ZentaNia.Views
 
 			Modified("Assignments");
 
+			if (se.HasTextError)
+			{
+				ButtonOK.IsEnabled = false;
+				return;
+			}
 			Rational r1 = Rational.Parse(se.TextBoxValue.OriginalText.OrIfEmpty("0"));
 			WorkPartAssignmentConverter converter = new WorkPartAssignmentConverter();
 			double val = converter.GetSpinMaximum(this, Assignments, CalcMode, r1.ToDouble(), wpa.Work, wpa.Assignee);
