@@ -22,9 +22,8 @@ namespace ZentaNia.Bridge
         {
             this.Target.Name = this.Source.Name;
             this.Target.ArtifactID = this.Source.GetSystemTag("ArtifactID");
-            // Due date comes from the plan read with a null model, while the fact date below comes
-            // from SelectedModel.
-            this.Target.DueDate = this.Source[(SPEC.IModel)null].Plan.Finish;
+            // Due date comes from the plan read with SelectedModel, as does the fact date below.
+            this.Target.DueDate = this.Source[SelectedModel].Plan.Finish;
             var final = this.Source[SelectedModel].Fact.Finish;
             // The finish is converted to a nullable date; Nullable2Date in SaveProperties converts
             // it back.
