@@ -123,6 +123,7 @@ namespace ZentaNia.Bridge {
 			Target.IsManualChanged = Boolean.Parse(Source.GetSystemTag("IsManualChanged").OrIfEmpty(false.ToString()));
             // fill milestones collection
 			MilestoneBridges.Where(msb => msb.Source == null).Select(msb => msb.Target).ToList().ForEach(ms => Target.DeleteMilestone(ms));
+			_ms2del.Clear();
             foreach (Milestone ms in Target.Milestones)
             {
                 ms.UndoChanges();            
