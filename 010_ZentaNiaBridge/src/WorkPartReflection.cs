@@ -83,7 +83,7 @@ namespace ZentaNia.Bridge
         private void UnadviseEvents()
         {
             this.ModelWorkPart.PropertyChanged -= OnModelWorkPropertyChanged;
-            this.ModelWorkPart.Employments.CollectionChanged -= Employments_CollectionChanged;
+            this.ModelWorkPart.Target.CollectionChanged -= Employments_CollectionChanged;
         }
 
         private void Employments_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
