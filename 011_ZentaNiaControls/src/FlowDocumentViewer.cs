@@ -117,7 +117,7 @@ namespace ZentaNia.Controls
 				{
 					var copyMenuItem = new MenuItem(){
 						Header = CopyMenuText,
-						IsEnabled = !string.IsNullOrEmpty(Selection.Text)
+						IsEnabled = Selection != null && !string.IsNullOrEmpty(Selection.Text)
 					};
 					copyMenuItem.Click += CopyMenuItem_Click;
 					menu.Items.Add(copyMenuItem);
@@ -126,7 +126,7 @@ namespace ZentaNia.Controls
 				{
 					var selectAllMenuItem = new MenuItem(){
 						Header = SelectAllMenuText,
-						IsEnabled = Document.Blocks.Count > 0
+						IsEnabled = Document != null && Document.Blocks.Count > 0
 					};
 					selectAllMenuItem.Click += SelectAllMenuItem_Click;
 					menu.Items.Add(selectAllMenuItem);
