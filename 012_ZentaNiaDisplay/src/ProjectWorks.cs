@@ -101,7 +101,11 @@ namespace ZentaNia.Display
             base.Dispose();
             if(_p != null)
             {
+                _p.SaveMe -= src_OnSave;
+                _p.UndoMe -= src_OnUndo;
                 _p.Model.EmploymentsTrigger.RemoveReceiver(_updater);
+                if (_projectWorks != null)
+                    _projectWorks.Changed.RemoveReceiver(_updater);
                 _p = null;
             }
         }
