@@ -114,6 +114,9 @@ namespace ZentaNia.Display
         private void RefillProjectsCollection()
         {
             Collection.Clear();
+            foreach (var spec in _specs)
+                if (spec.Item != null)
+                    spec.RemoveItem();
             foreach (var item in _projects)
                 Collection.Add(_factory(item));
         }
