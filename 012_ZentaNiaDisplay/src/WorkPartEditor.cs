@@ -291,7 +291,7 @@ namespace ZentaNia.Display
 		void TasksEditor_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
 			if (e.PropertyName == "TotalAmount")
-				if (IsRangeLinkedToAmount && !IsLinkedEditing)
+				if (IsRangeLinkedToAmount && !IsLinkedEditing && !_KTasks2Range.IsZero)
 				{
 					using (LinkedEditScope())
 					{
@@ -305,7 +305,7 @@ namespace ZentaNia.Display
 		void HoursEditor_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
 			if (e.PropertyName == "TotalAmount")
-				if (IsRangeLinkedToAmount && !IsLinkedEditing)
+				if (IsRangeLinkedToAmount && !IsLinkedEditing && !_KHours2Range.IsZero)
 				{
 					using (LinkedEditScope())
 					{
