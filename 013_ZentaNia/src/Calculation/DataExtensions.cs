@@ -57,7 +57,7 @@ namespace ZentaNia.Calculation
 
       int sum = 0;
       // Background blocks are joined here so the output array is filled before return.
-      results.ForEach(x => { if (!x.IsCompleted) { sum += convertPart.EndInvoke(x); } }); // complete background work
+      results.ForEach(x => { sum += convertPart.EndInvoke(x); }); // complete background work
 
       return output;
     }
