@@ -71,9 +71,9 @@ namespace ZentaNia.Elements
       var fromDir = sm.CurrentStoragePath;
       CopyStorage(sm, moveDirPath);
       OpenStorage(sm, moveDirPath);
-      // Runs only after the copy has finished, so the data already exists in the target folder
-      // when the old one is removed.
-      Directory.Delete(fromDir, true);
+      // Queued behind the open, so the data already exists in the target folder and the new
+      // storage is open when the old one is removed.
+      Dispatcher.CurrentDispatcher.Delay(() => Directory.Delete(fromDir, true));
     }
   }
 }

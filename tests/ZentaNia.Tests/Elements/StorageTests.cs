@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Windows.Threading;
+using ZentaNia.Core;
 using ZentaNia.Elements;
 using Xunit;
 
@@ -51,6 +53,12 @@ namespace ZentaNia.Tests.Elements
 
             Assert.True(_sm.IsStorageDirectory(target));
             Assert.True(File.Exists(Path.Combine(target, "Files", "p1", "a.txt")));
+            // The open is queued, and the old folder stays until the new storage is open.
+            Assert.True(Directory.Exists(from));
+            var frame = new DispatcherFrame();
+            Dispatcher.CurrentDispatcher.Delay(() => frame.Continue = false);
+            Dispatcher.PushFrame(frame);
+            Assert.Equal(target, _sm.CurrentStoragePath);
             Assert.False(Directory.Exists(from));
         }
 
