@@ -129,8 +129,10 @@ namespace ZentaNia.Model
                 .Select((int oldi, int newi) => new { from = oldi, to = newi });
             foreach (var r in rs)
             {
-                this.Move( id[r.from], r.to );
-                id[r.to] = id[r.from];
+                int cur = id[r.from];
+                this.Move( cur, r.to );
+                for (int k = 0; k < id.Length; k++) if (id[k] >= r.to && id[k] < cur) id[k]++;
+                id[r.from] = r.to;
             }
         }
     }
