@@ -184,11 +184,11 @@ namespace ZentaNia.Model {
                         }
                     }
                 }
-                // A run still open at the end of the period is closed at bigrng.Last, not at
-                // previ.
+                // A run still open at the end of the period is closed at previ, its last real
+                // day.
                 if (prevprb != EmployeeProblem.None) {
                     // добавим последнюю проблему
-                    dict[prevprb].Add(new DaysRange(first, bigrng.Last));
+                    dict[prevprb].Add(new DaysRange(first, previ));
                 }
                 // One Problem per worker and per kind, holding all of that kind's day ranges.
                 // Kinds with no ranges produce nothing.
