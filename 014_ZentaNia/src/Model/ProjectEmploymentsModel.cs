@@ -21,10 +21,12 @@ namespace ZentaNia.Model
 			base.Dispose(disposing);
 			if (disposing)
 			{
-				// Work parts belong to the filtered view of this project and are disposed with it.
-				foreach (var wp in Target)
+				// Work parts belong to the shared host collection and stay alive; only this
+				// model's own subscriptions to its milestone diagrams are released.
+				_milestones.CollectionChanged -= _milestones_CollectionChanged;
+				foreach (var md in _milestones)
 				{
-					wp.Dispose();
+					md.Changed -= msd_Changed;
 				}
 			}
 		}
