@@ -209,17 +209,19 @@ namespace ZentaNia.Model
                         // Rescaling divides by the current total, so a zero total cannot be
                         // scaled.
                         Verify.IsTrue(!current.IsZero);
+                        var n = Employments.Count();
                         var kh =
-                            value.Hours/
+                            current.Hours == 0 ? 0 : value.Hours/
                             current.Hours;
-                        // A zero current task count makes this factor a division by zero even when
-                        // hours are non-zero.
-                        var kt = value.Tasks/current.Tasks;
+                        // A part whose current total is zero is shared evenly among the employments
+                        // instead of being scaled.
+                        var kt = current.Tasks == 0 ? 0 : value.Tasks/current.Tasks;
 
                         ReplaceWith(
                             Employments.Select(x =>
                                                new Employment(x.ArtifactID, x.Employee,
-                                                              new WorkAmount(x.Amount.Hours*kh, x.Amount.Tasks*kt),
+                                                              new WorkAmount(current.Hours == 0 ? value.Hours/n : x.Amount.Hours*kh,
+                                                                             current.Tasks == 0 ? value.Tasks/n : x.Amount.Tasks*kt),
                                                               x.BeginAt, x.FinishAt, x.IsCompleted)).ToArray());
                     }
                     else
