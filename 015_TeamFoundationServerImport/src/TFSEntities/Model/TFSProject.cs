@@ -79,15 +79,15 @@ namespace TeamFoundationServerImport.TFSEntities.Model {
                     return this._iterations;
                 }
 
-                // Walks up from the first root node, so when several roots exist only the tree
-                // above the first one is expanded.
+                // Walks up from the first root node to decide whether expansion is needed; when it
+                // is, the tree of every root node is expanded in order.
                 var topNode = GetTopNode(this._iterations.First());
                 // A top node with no children leaves the plain root list unchanged, so the result
                 // is not reduced to that single node.
                 if (!topNode.HasChildNodes) {
                     return this._iterations;
                 }
-                this._iterations = GetNodeWithChilds(topNode);
+                this._iterations = this._iterations.Select(GetTopNode).Distinct().SelectMany(GetNodeWithChilds).ToList();
             }
 
             return this._iterations;
@@ -98,7 +98,7 @@ namespace TeamFoundationServerImport.TFSEntities.Model {
                 // Each task adds its creator, last editor and assignee; blanks are dropped and
                 // duplicates removed.
                 var names = this.GetWorkItems().SelectMany(i => new[] {
-                    i.CreatedBy, i.ChangedBy, i.Fields["Assigned To"].Value.ToString()
+                    i.CreatedBy, i.ChangedBy, Convert.ToString(i.Fields["Assigned To"].Value)
                 }).Where(s => !string.IsNullOrEmpty(s)).Distinct().ToArray();
 
                 // Members of the expanded valid users group are read by SID, and only those whose
