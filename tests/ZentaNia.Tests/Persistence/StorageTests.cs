@@ -108,6 +108,35 @@ namespace ZentaNia.Tests.Persistence
         }
 
         [Fact]
+        public void RemovingAWorkerKeepsHisDepartmentAndTheSkillsOfOthers()
+        {
+            var storage = Create();
+            storage.BeginTransaction();
+            var worker = storage.Workers.Add();
+            var other = storage.Workers.Add();
+            worker.Skills.Add("Welding");
+            other.Skills.Add("Welding");
+            var department = storage.Departments.Add();
+            department.DisplayName = "Design office";
+            department.Director = worker;
+            department.Deputy = worker;
+            storage.Commit();
+            var second = Open();
+            second.BeginTransaction();
+            var read = second.Workers.Single(w => w.ID == worker.ID);
+            read.Skills.Clear();
+            second.Workers.Remove(read);
+            second.Commit();
+
+            var third = Open();
+            Assert.Equal("Welding", third.Workers.Single().Skills.Single());
+            var readDepartment = third.Departments.Single();
+            Assert.Equal("Design office", readDepartment.DisplayName);
+            Assert.Null(readDepartment.Director);
+            Assert.Null(readDepartment.Deputy);
+        }
+
+        [Fact]
         public void RolledBackTransactionLeavesNothing()
         {
             var storage = Create();
