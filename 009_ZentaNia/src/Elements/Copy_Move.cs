@@ -2,6 +2,7 @@ using PPMObjects;
 using ZentaNia.Display;
 using ZentaNia.Model;
 using ZentaNia.Core;
+using System.Windows.Threading;
 
 namespace ZentaNia.Elements
 {
@@ -192,7 +193,8 @@ namespace ZentaNia.Elements
 			// the opened history, so the old files are removed only after the new ones are in use.
 			Host.CopyStorage(path);
 			OpenStorageIn(path);
-			FolderTools.RemoveFolder(oldPath);
+			// The open is only queued, so the delete is queued behind it.
+			Dispatcher.CurrentDispatcher.Delay(() => FolderTools.RemoveFolder(oldPath));
 			Host.Histories.Opened.TryRemovePath(oldPath);
 		}
 	}
