@@ -55,6 +55,9 @@ namespace ZentaNia.Tests.Import
             // Valid users (groups expanded) named by the tasks; Guest is not one of them.
             Assert.Equal(new[] { "Anna Berg email=anna@example.com System=CORP\\anna", "Oleg Ivanov email=oleg@example.com System=oleg" },
                 track.performers.Select(p => p.ID + " " + string.Join(" ", p.attribute.Select(a => a.name + "=" + a.value))).OrderBy(s => s));
+            // Borealis' task lies in its second top-level iteration.
+            var borealis = (ProjectTrack)importer.ImportProject(importer.ProjectList.First(p => p.ProjectTitle == "Borealis"));
+            Assert.Equal(new[] { "30 Hotfixes" }, borealis.milestones.Select(m => m.artifactID + " " + m.name));
         }
 
         [Fact]
