@@ -1,5 +1,5 @@
 // Stand-in for Oyster.Math.IntX of the IntX library (IntXLib), which no registry serves: only the
-// members the licence code (009 Lic/Core/Enc) calls, handing on to System.Numerics.BigInteger.
+// members the licence code (ZentaNia/src/Lic/Core/Enc) calls, handing on to System.Numerics.BigInteger.
 // Not the real library.
 using System;
 using System.Numerics;

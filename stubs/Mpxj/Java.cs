@@ -1,5 +1,5 @@
 // Stand-in for the java.lang and java.util classes of the Java runtime (IKVM) that MPXJ hands out
-// and 004_MppImporter calls: numbers, dates and the list iterator.
+// and MppImporter calls: numbers, dates and the list iterator.
 using System;
 using System.Collections;
 

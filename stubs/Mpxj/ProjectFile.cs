@@ -1,6 +1,6 @@
 // Stand-in for the MPXJ project model (net.sf.mpxj, used through IKVM): the project, its header,
 // tasks, resources, assignments, links, calendars and durations, with the members that
-// 004_MppImporter calls. net.sf.mpxj.mpp.MPPReader fills it.
+// MppImporter calls. net.sf.mpxj.mpp.MPPReader fills it.
 using System;
 using System.Collections.Generic;
 using Date = java.util.Date;

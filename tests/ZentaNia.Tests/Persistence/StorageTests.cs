@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ZentaNia.Tests.Persistence
 {
-    /// <summary>The storage of a folder, opened as 010's ModelBridge opens it.</summary>
+    /// <summary>The storage of a folder, opened as ZentaNia.Bridge's ModelBridge opens it.</summary>
     public class StorageTests
     {
         private static readonly DateTime Monday = new DateTime(2026, 12, 14);
