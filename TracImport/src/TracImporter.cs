@@ -111,7 +111,7 @@ namespace TracImport
                 throw new IndexOutOfRangeException("Проект с идентификатором " + project.ProjectId + " не найден!");
             }
             var findedProject = prjToLoad.Single();
-            var projectFuffer = new ProjectTrack
+            var projectTrack = new ProjectTrack
             {
                 name = findedProject.Name,
                 URL = findedProject.TracConnect.ClientUrl.ToString(),
@@ -122,12 +122,12 @@ namespace TracImport
 
             // The project start is the earliest ticket creation time; if no ticket has one,
             // startDate stays unset.
-            var wis = projectFuffer.workitems.Where(i => i.startSpecified && i.start != DateTime.MinValue);
+            var wis = projectTrack.workitems.Where(i => i.startSpecified && i.start != DateTime.MinValue);
             if (wis.Any())
             {
-                projectFuffer.startDate = XmlConverter.Date2String(wis.Min(i => i.start));
+                projectTrack.startDate = XmlConverter.Date2String(wis.Min(i => i.start));
             }
-            return projectFuffer;
+            return projectTrack;
         }
 
         private IEnumerable<TrackItemType> ImportWorkitems(TracProject project)

@@ -203,10 +203,10 @@ namespace ZentaNia.Bridge
         {
             foreach (var wrk in Storage.Workers)
             {
-                var mrN = Model.NewWorker();
+                var modelWorker = Model.NewWorker();
                 // NewWorker raises the index entry for the new worker; Single() requires exactly
                 // one bridge per worker.
-                _workers[mrN].Single().AttachTo(wrk);
+                _workers[modelWorker].Single().AttachTo(wrk);
             }
         }
 
@@ -215,8 +215,8 @@ namespace ZentaNia.Bridge
         {
             foreach (var prj in Storage.Projects)
             {
-                var mrN = Model.NewProject();
-                _projects[mrN].Single().AttachTo(prj);
+                var modelProject = Model.NewProject();
+                _projects[modelProject].Single().AttachTo(prj);
             }
         }
 

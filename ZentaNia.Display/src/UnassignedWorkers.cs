@@ -63,11 +63,11 @@ namespace ZentaNia.Display
         private void UpdateCollection()
         {
             // Workers named in any visible relation count as assigned.
-            var tsks = _visRelations.Select(x => x.Employee).Distinct();
-            var wkrs = _allWorkers.Except(tsks).ToList();
+            var assignedWorkers = _visRelations.Select(x => x.Employee).Distinct();
+            var unassignedWorkers = _allWorkers.Except(assignedWorkers).ToList();
             // Keeps existing items that still match a worker, adds new ones and drops the rest, so
             // unchanged items survive the rebuild.
-            Utility.ApplyCollectionChanges(() => Collection, wkrs, (x, y) => x.Data.IsEquals(y), x => new EmployeeNavigationItem(x, _builder)
+            Utility.ApplyCollectionChanges(() => Collection, unassignedWorkers, (x, y) => x.Data.IsEquals(y), x => new EmployeeNavigationItem(x, _builder)
             {
                 HasEye = false,
             });

@@ -54,10 +54,10 @@ namespace ZentaNia.Import
         /// </summary>
         private string FileNameOfString(string p)
         {
-            char[] rimpChars = @"<>:""/\|?*".ToCharArray();
+            char[] reservedChars = @"<>:""/\|?*".ToCharArray();
             int pos = -1;
             int start = 0;
-            while (0 <= (pos = p.IndexOfAny(rimpChars, start)))
+            while (0 <= (pos = p.IndexOfAny(reservedChars, start)))
             {
                 p = p.Remove(pos, 1);
                 // Scanning restarts at pos, not pos + 1, because Remove shifts the next character

@@ -15,8 +15,8 @@ namespace ZentaNia.Import
 
 		protected override ModelWorker createInstance(performerType _imported, ImportContext ctx)
 		{
-			var WorkItemType = ctx.Model.NewWorker(); 
-			WorkItemType.Name = _imported.DisplayName;
+			var newWorker = ctx.Model.NewWorker(); 
+			newWorker.Name = _imported.DisplayName;
 
 			//Автозаполнение полей производителя работ
 			var contactTags = from ContactTags x in System.Enum.GetValues(typeof(ContactTags))
@@ -26,22 +26,22 @@ namespace ZentaNia.Import
 			// contacts view never stores); two such attributes of one member make Contacts.Add throw.
 			var attribs = _imported.attribute.Where(x => !string.IsNullOrEmpty(x.value)).Join(contactTags, x => x.name, y => y.ToString(), (x, y) => new performerTypeAttribute { name = y.ToString(), value = x.value }, StringComparer.OrdinalIgnoreCase);
 			foreach (performerTypeAttribute x in attribs)
-				WorkItemType.Contacts.Add(x.name, x.value);
+				newWorker.Contacts.Add(x.name, x.value);
 
 			if (_imported.skill != null)
 			{
 				// Skills unknown to the classifier list are added to it as well, so the new worker
 				// never holds a skill missing from the list.
-				foreach (string skill in _imported.skill.Except(WorkItemType.Skills))
+				foreach (string skill in _imported.skill.Except(newWorker.Skills))
 				{
-					WorkItemType.Skills.Add(skill);
-					if (!WorkItemType.Model.Classifiers.Skills.Contains(skill))
-						WorkItemType.Model.Classifiers.Skills.Add(skill);
+					newWorker.Skills.Add(skill);
+					if (!newWorker.Model.Classifiers.Skills.Contains(skill))
+						newWorker.Model.Classifiers.Skills.Add(skill);
 				}
-				WorkItemType.Model.Classifiers.Skills.Save();
+				newWorker.Model.Classifiers.Skills.Save();
 			}
 				
-			return WorkItemType;
+			return newWorker;
 		}
 
 		protected override void UpdateInstance(performerType _imported, ModelWorker _created)

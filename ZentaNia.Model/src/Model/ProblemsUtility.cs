@@ -41,10 +41,10 @@ namespace ZentaNia.Model
 		public static IEnumerable<Problem> FilterAndSort(DateTime today, IDictionary<ProblemType, ProblemDiagnosticOption> options, IEnumerable<Problem> allProblems)
 		{
 			// The inner join drops problems whose type has no option entry.
-			var voposData = allProblems.Join(options, p => p.Type, o => o.Key, (p, o) => new { Problem = p, Option = o.Value, Interval = GetInterval(p, today) });
+			var problemsWithOptions = allProblems.Join(options, p => p.Type, o => o.Key, (p, o) => new { Problem = p, Option = o.Value, Interval = GetInterval(p, today) });
 			// Problems farther away than their option allows, or of a type set to Never, are
 			// dropped; closer problems come first, then by the option's order.
-			var result = from x in voposData
+			var result = from x in problemsWithOptions
 						 where x.Interval <= x.Option.Interval && x.Option.Interval != ProblemDiagnosticInterval.Never
 						 orderby x.Interval, x.Option.Order
 						 select CropInterval(x.Problem, x.Option.Interval, today);

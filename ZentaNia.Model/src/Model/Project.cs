@@ -72,15 +72,15 @@ namespace ZentaNia.Model
             }
         }
 
-        private Worker _RP;
+        private Worker _projectLeader;
         public Worker ProjectLeader
         {
-            get { return _RP; }
+            get { return _projectLeader; }
             set
             {
                 // No equality check, so assigning the same leader still marks the item modified
                 // and raises the shared trigger.
-                _RP = value;
+                _projectLeader = value;
                 Modified("ProjectLeader");
                 if (null != _projectLeaderTrigger)
                 {

@@ -170,8 +170,8 @@ namespace ZentaNia.Diagrams
 		private void FillMilestones(ProgressDiagram2 diagram, TreeViewItem tvItem, NavigationItem item, DateTime first, DateTime reportDt, Canvas canva)
 		{
 			double maxLeft = 0d;
-			var canvaMilestonintoF = new Canvas();
-			canva.Children.Add(canvaMilestonintoF);
+			var milestonesCanvas = new Canvas();
+			canva.Children.Add(milestonesCanvas);
 
 			foreach (Milestone milestone in MilestoneEnumerator.GetMilestones(item))
 			{
@@ -235,7 +235,7 @@ namespace ZentaNia.Diagrams
 
 				#endregion
 
-				canvaMilestonintoF.Children.Add(milestoneFlag);
+				milestonesCanvas.Children.Add(milestoneFlag);
 
 				diagram.AdviseMouseEvents(milestoneFlag);
 

@@ -80,10 +80,10 @@ namespace ZentaNia.Diagrams
             var calendar = odd.Model.Options.DefaultCalendar;
             int firstDayIndex = totalR.Index(slices[index].Range.First);
             int lastDayIndex = firstDayIndex + slices[index].Range.Length;
-            var temp1 = datas[index].Skip(firstDayIndex).Take(slices[index].Range.Length);
+            var sliceValues = datas[index].Skip(firstDayIndex).Take(slices[index].Range.Length);
             // Each day becomes two points, at x and x + 1, with the same height. This makes a flat
             // step spanning the whole day.
-            var unsmoothedPoints = temp1.SelectMany((d, i) => new[] { new Point(firstDayIndex + i, d), new Point(firstDayIndex + i + 1, d) }).ToList();
+            var unsmoothedPoints = sliceValues.SelectMany((d, i) => new[] { new Point(firstDayIndex + i, d), new Point(firstDayIndex + i + 1, d) }).ToList();
             SmoothSteps(unsmoothedPoints, prevPoints, smoothing);
 
             prevPoints = MergeTopPoints(prevPoints, unsmoothedPoints);

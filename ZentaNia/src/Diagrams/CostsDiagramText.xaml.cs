@@ -113,12 +113,12 @@ namespace ZentaNia.Diagrams
         public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Both values must be boxed doubles; any other type makes the cast throw.
-            double con = (double)values[0];
-            double textBlock = (double)values[1];
+            double elementWidth = (double)values[0];
+            double containerWidth = (double)values[1];
 
             // A child wider than the container gets a negative offset and spills past both edges
             // equally.
-            return ((textBlock - con) / 2);
+            return ((containerWidth - elementWidth) / 2);
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)

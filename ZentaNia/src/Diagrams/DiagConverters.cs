@@ -45,9 +45,9 @@ namespace ZentaNia.Diagrams
 		public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
 		{
 			// Bindings must supply the flag first and the entry color second.
-			bool hasDads = (bool)values[0];
+			bool isSelected = (bool)values[0];
 			Color entryClr = (System.Windows.Media.Color)values[1];
-			if (hasDads)
+			if (isSelected)
 			{
 				return CreateDiagBrush(entryClr, entryClr.ToDark(0.4));
 			}

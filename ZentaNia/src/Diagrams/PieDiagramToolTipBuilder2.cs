@@ -53,7 +53,7 @@ namespace ZentaNia.Diagrams
 			DateTime reportDate = worker.Model.EmploymentsData.ReportDate;
 			// Both variables start at the range's last day; dateEnd then moves only if a forecast
 			// date exists.
-			var dateceBegin = dataItem.Range.Last;
+			var plannedEnd = dataItem.Range.Last;
 			var dateEnd = dataItem.Range.Last;
 			// A forecast is only computed when the item's range has not ended before the report
 			// date.
@@ -77,10 +77,10 @@ namespace ZentaNia.Diagrams
 					Total = totalWork.ToString(ToolTipConverter.DoubleFormatter),
 					PercentValue = percent.ToString(ToolTipConverter.DoubleFormatter),
 					DateBegin = dataItem.Range.First.ToShortDateString(),
-					DateEnd = dateceBegin.ToShortDateString(),
+					DateEnd = plannedEnd.ToShortDateString(),
 					DateEndForecast = dateEnd.ToShortDateString(),
 					NeedForecast = needForecast,
-					IsForecastRed = dateEnd > dateceBegin
+					IsForecastRed = dateEnd > plannedEnd
 				};
 			}
 
@@ -97,10 +97,10 @@ namespace ZentaNia.Diagrams
 					Total = totalWork.ToString(ToolTipConverter.DoubleFormatter),
 					PercentValue = percent.ToString(ToolTipConverter.DoubleFormatter),
 					DateBegin = dataItem.Range.First.ToShortDateString(),
-					DateEnd = dateceBegin.ToShortDateString(),
+					DateEnd = plannedEnd.ToShortDateString(),
 					DateEndForecast = dateEnd.ToShortDateString(),
 					NeedForecast = needForecast,
-					IsForecastRed = dateEnd > dateceBegin
+					IsForecastRed = dateEnd > plannedEnd
 				};
 			}
 
@@ -119,10 +119,10 @@ namespace ZentaNia.Diagrams
 					Total = totalWork.ToString(ToolTipConverter.DoubleFormatter),
 					PercentValue = percent.ToString(ToolTipConverter.DoubleFormatter),
 					DateBegin = dataItem.Range.First.ToShortDateString(),
-					DateEnd = dateceBegin.ToShortDateString(),
+					DateEnd = plannedEnd.ToShortDateString(),
 					DateEndForecast = dateEnd.ToShortDateString(),
 					NeedForecast = needForecast,
-					IsForecastRed = dateEnd > dateceBegin,
+					IsForecastRed = dateEnd > plannedEnd,
 					HasSkill = skillItem.Name != StringTable.NoSkills
 				};
 			}

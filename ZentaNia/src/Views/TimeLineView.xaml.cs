@@ -98,10 +98,10 @@ namespace ZentaNia.Views
 
     private static void OnCalendarChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
     {
-      var SLV = (TimeLineView)d;
-      foreach (var tle in SLV.Items)
+      var timeLineView = (TimeLineView)d;
+      foreach (var tle in timeLineView.Items)
       {
-        ShadowHoliday(SLV.Calendar, tle);
+        ShadowHoliday(timeLineView.Calendar, tle);
       }
     }
 
@@ -110,20 +110,20 @@ namespace ZentaNia.Views
       if (e.NewValue.Equals(e.OldValue))
         return;
 
-      var SLV = ((TimeLineView)d);
+      var timeLineView = ((TimeLineView)d);
       var newEdge = ((DateTime)e.NewValue);
       var
-      items = SLV.Items;
+      items = timeLineView.Items;
 
-      var DaySize = SLV.DaySize;
+      var DaySize = timeLineView.DaySize;
       // While a zoom animation runs, the items stay on the scale that is active now, not on the
       // target scale.
-      var scale = SLV.ActiveUsedScale ?? SLV.Scale;
+      var scale = timeLineView.ActiveUsedScale ?? timeLineView.Scale;
 
       // A zero DaySize or a MinValue edge would make the range computation meaningless, so the
       // update is skipped.
       if (DaySize > 0 && newEdge != DateTime.MinValue)
-        OptimizeTimelineItems(SystemParameters.FullPrimaryScreenWidth, newEdge, items, DaySize, scale, SLV.Calendar);
+        OptimizeTimelineItems(SystemParameters.FullPrimaryScreenWidth, newEdge, items, DaySize, scale, timeLineView.Calendar);
     }
 
     /// <summary>
