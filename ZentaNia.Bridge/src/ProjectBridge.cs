@@ -107,7 +107,7 @@ namespace ZentaNia.Bridge {
 			Target.DueDate = Source.DueDate.Current ?? DateTime.Today.AddDays(1);
 			Target.State = Source.State.Current ?? default(ProjectState);
 			// A missing or unreadable priority tag gives 500.
-			Target.Priority = Strings.ToInt32(Source.GetSystemTag("Priority"), 500);
+			Target.Priority = Strings.ToInt32(Source.GetSystemTag("Priority"), Project.DefaultPriority);
 			Source.Comments.FillModelColl(Target.Notes, c => new UserNote {Date = c.Key, Text = c.Value});			
 			Source.Attachments.FillModelColl(Target.Attachments, a => new Attachment(Target.Model.Files) {  Name = a.Name, SubPath = a.Path});
 			Source.Properties.Where(t => t.Key.IsUserTag()).FillModelColl(Target.UserTags, x => x);

@@ -24,7 +24,7 @@ namespace ZentaNia.Calculation
     public static double Round1(double value) {
       // Halves round away from zero, so 0.25 gives 0.3 and -0.25 gives -0.3, up to floating
       // error in the scaled value.
-      return ((double)Math.Round(value * 10, MidpointRounding.AwayFromZero)) / 10;
+      return Math.Round(value * 10, MidpointRounding.AwayFromZero) / 10;
     }
     /// <summary> Classic rounding to 1 number after comma. </summary>
     public static double Round1(this Rational value) {
@@ -45,7 +45,7 @@ namespace ZentaNia.Calculation
       int order = 1;
       while (digits-- > 0)
         order *= 10;
-      return ((double)Math.Round(value * order, MidpointRounding.AwayFromZero)) / order;
+      return Math.Round(value * order, MidpointRounding.AwayFromZero) / order;
     }
     /// <summary> Classic rounding to N number after comma. </summary>
     public static double RoundN(this Rational value, int digits) {

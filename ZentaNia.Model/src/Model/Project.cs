@@ -374,7 +374,7 @@ namespace ZentaNia.Model
             set
             {
                 // Clamps into 0..1000, for example -5 becomes 0 and 1200 becomes 1000.
-                _priority = Math.Min(PriorityMax, Math.Max(0, value));
+                _priority = Math.Min(PriorityMax, Math.Max(PriorityMin, value));
                 Modified("Priority");
             }
         }

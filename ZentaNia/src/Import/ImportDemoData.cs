@@ -69,7 +69,7 @@ namespace ZentaNia.Import
 		{
 			return new ImportSettings
 			{
-				Provider = ProjectDataProvider.ProviderByName("InternalXML"),
+				Provider = ProjectDataProvider.ProviderByName(ProjectDataProvider.DebugProviderName),
 				Uri = filePath,
 				Url = Path.GetDirectoryName(filePath),
 				ProjectName = Path.GetFileName(filePath),

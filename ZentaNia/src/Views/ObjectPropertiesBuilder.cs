@@ -237,7 +237,7 @@ namespace ZentaNia.Views
         private void LoadEmployeeProperties(ObservableCollection<ObjectProperty> coll, Worker source)
         {
             // Efficiency is shown out of a fixed scale of 5, so an efficiency of 4 reads "4/5".
-            coll.Add(new ObjectProperty(StringTable.Efficiency, string.Format("{0}/{1}", source.Efficiency, 5d)));
+            coll.Add(new ObjectProperty(StringTable.Efficiency, string.Format("{0}/{1}", source.Efficiency, Worker.MAX_EFFICIENCY_VALUE)));
             coll.Add(new ObjectProperty(StringTable.Status, GetStatusString(source.IsActive())));
 
             // Contacts with no value are skipped. Contacts with a URI become links; the rest are
