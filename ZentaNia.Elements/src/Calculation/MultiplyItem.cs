@@ -20,10 +20,10 @@ namespace ZentaNia.Calculation
       Contract.AllIsNotNull(source, multiplier);
       _m = multiplier;
       _src = source;
-      // Source changes do not reach this item through this receiver; only multiplier changes
-      // trigger Invalidate.
+      // Changes of the source and of the multiplier both trigger Invalidate.
       _evr = new EventReceiver(Invalidate);
       _m.ChangeTrigger.AddReceiver(_evr);
+      _src.ChangedTrigger.AddReceiver(_evr);
       Range = _src.Range;
     }
 

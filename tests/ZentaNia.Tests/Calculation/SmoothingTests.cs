@@ -54,6 +54,21 @@ namespace ZentaNia.Tests.Calculation
         }
 
         [Fact]
+        public void MultipliedItemFollowsItsSourceAndItsMultiplier()
+        {
+            // As an employee's share of a skill group: his workload divided by his skills.
+            var source = new Series(Sunday, 8, 4);
+            var skills = new WeakObservableCollection<string> { "C#", "SQL" };
+            var share = new MultiplyItem(source, skills.ContentChanged.CreateFunction(skills, x => 1.0 / Math.Max(1, x.Count)));
+            Assert.Equal(new Rational[] { 4, 2 }, Hours(share));
+
+            source.Set(Sunday, 2, 6, 10);
+            Assert.Equal(new Rational[] { 1, 3, 5 }, Hours(share));
+            skills.Remove("SQL");
+            Assert.Equal(new Rational[] { 2, 6, 10 }, Hours(share));
+        }
+
+        [Fact]
         public void AggregateSumsItsItemsOverTheirUnion()
         {
             var a = new Series(Sunday, 1, 2);
