@@ -29,6 +29,8 @@ namespace TeamFoundationServerImport
             try
             {
                 _tfsConnection = new TFSConnection(PrepareURL(url), user, password);
+                // The helper connects and logs in when first read, so that happens here.
+                var tfsHelper = _tfsConnection.TFSHelper;
             }
             catch (TeamFoundationServiceUnavailableException e)
             {

@@ -61,12 +61,12 @@ namespace ZentaNia.Tests.Import
         }
 
         [Fact]
-        public void WrongPasswordFailsWhenTheProjectsAreRead()
+        public void WrongPasswordIsReportedByTheImporter()
         {
-            var importer = new TFSImporter(_url, "builder", "wrong");
+            var e = Assert.Throws<ExternalImportException>(() => new TFSImporter(_url, "builder", "wrong"));
 
-            var e = Assert.Throws<WebException>(() => importer.ProjectList.ToList());
-            Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)e.Response).StatusCode);
+            Assert.Equal(ExceptionEvent.WrongCredentials, e.Event);
+            Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)((WebException)e.InnerException).Response).StatusCode);
         }
     }
 }
