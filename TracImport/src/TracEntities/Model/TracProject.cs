@@ -73,9 +73,10 @@ namespace TracImport.TracEntities.Model
                     if (url.Contains(TracConnect.ClientUrl.ToString()))
                         continue;
 
-                    // A relative or malformed link throws UriFormatException here, which is not
-                    // caught.
-                    var subProjectUri = new Uri(url);
+                    // A relative or malformed link names no other project, so it is skipped.
+                    Uri subProjectUri;
+                    if (!Uri.TryCreate(url, UriKind.Absolute, out subProjectUri))
+                        continue;
 
                     //учётные данные передаём только на тот же сервер, что и у основного проекта
                     if (Uri.Compare(subProjectUri, TracConnect.ClientUrl, UriComponents.SchemeAndServer,
