@@ -5,7 +5,7 @@ using System.Linq;
 namespace PPMObjects // namespace PPMObjects
 {
     /// <summary>
-    /// A holiday or extra-workday rule; enumerating it yields its dates from Start up to, but not
+    /// A holiday or extra-workday rule; enumerating it yields its dates from Start up to, and
     /// including, Finish.
     /// </summary>
     [Serializable]
@@ -38,7 +38,7 @@ namespace PPMObjects // namespace PPMObjects
             DateTime t = Pattern.GetFirst(Start ?? DateTime.MinValue);
             // With Finish null the sequence never ends; callers must stop it themselves, for
             // example with Take.
-            while (Finish == null || t < Finish.Value)
+            while (Finish == null || t <= Finish.Value)
             {
                 yield return t;
                 t = Pattern.GetNext(t);

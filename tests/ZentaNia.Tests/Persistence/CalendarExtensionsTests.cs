@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using PPMObjects;
 using Xunit;
 
@@ -51,6 +52,8 @@ namespace ZentaNia.Tests.Persistence
             c.Exceptions.Add(OneDay(ExceptionTypes.Workdays, Saturday));
             Assert.True(c.IsWorkingDay(Saturday));
             Assert.False(c.IsWorkingDay(Saturday.AddDays(1)));
+            // Its days, as listed, are the days that it makes working.
+            Assert.Equal(new[] { Saturday }, c.Exceptions.Single());
         }
 
         [Fact]
