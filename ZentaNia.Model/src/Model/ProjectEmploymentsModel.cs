@@ -211,10 +211,10 @@ namespace ZentaNia.Model
 			if (!rangeMilestones.Any())
 				rangeMilestones = Milestones;
 			// Among the candidates, picks the one whose first day is nearest the report date,
-			// counting backwards too; a milestone starting 3 days before has delta -3, which beats
-			// one starting 2 days after (+2).
-			var minDayDelta = rangeMilestones.Min(m => (m.Range.First - firstDate).TotalDays);
-			return rangeMilestones.Where(m => (m.Range.First - firstDate).TotalDays == minDayDelta).FirstOrDefault();
+			// counting backwards too; a milestone starting 2 days after beats one starting 3 days
+			// before.
+			var minDayDelta = rangeMilestones.Min(m => Math.Abs((m.Range.First - firstDate).TotalDays));
+			return rangeMilestones.Where(m => Math.Abs((m.Range.First - firstDate).TotalDays) == minDayDelta).FirstOrDefault();
 		}
 
 		/// <summary>
