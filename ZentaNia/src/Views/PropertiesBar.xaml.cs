@@ -86,10 +86,14 @@ namespace ZentaNia.Views
 
         /// <summary>
         /// Reloads the text from the bound Name, because the binding uses an explicit source update
-        /// and the typed value would otherwise stay in the box.
+        /// and the typed value would otherwise stay in the box. A name that a failed save left in
+        /// the item is undone first, so the stored name comes back.
         /// </summary>
         private static void UndoNameEditing(TextBox editBox)
         {
+            var item = editBox.Tag as ModelItem;
+            if (item != null && item.IsChanged)
+                item.UndoChanges();
             editBox.GetBindingExpression(TextBox.TextProperty).UpdateTarget();
             editBox.Visibility = Visibility.Hidden;
         }
